@@ -1,0 +1,14 @@
+namespace WmsTransfer.DataOper
+{
+    /// <summary>
+    /// Holds no members yet beyond an empty constructor.
+    /// </summary>
+    class dataOperPtype
+    {
+        public dataOperPtype()
+        {
+
+        }
+
+    }
+}

@@ -1,0 +1,9 @@
+namespace WmsTransfer.Model
+{
+    /// <summary>
+    /// Has no members yet.
+    /// </summary>
+    class GALREVOBillInfo
+    {
+    }
+}
