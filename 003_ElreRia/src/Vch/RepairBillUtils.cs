@@ -137,10 +137,6 @@ namespace ElreRia.Vch
                 newBill["afullname"] = null;
             }
 
-            // This reassigns afullname from the row even after the blank-id branch cleared it, so
-            // only atypeid stays null in that case.
-            newBill["afullname"] = bill["atype"];
-
             newBill["totalinmoney"] = bill["totalinmoney"];
 
             newBill["totalmoney"] = bill["totalmoney"];

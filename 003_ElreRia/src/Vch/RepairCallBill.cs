@@ -16,7 +16,7 @@ namespace ElreRia.Vch
         public override void Initialize()
         {
 		    base.Initialize();
-            bool canSave = AppUtils.LoginUserInfo.CheckLimit(OperatorLimit.LIMIT_WX_CALL_BILL_VCHPASS);
+            bool canSave = Limit.CheckLimit(OperatorLimit.LIMIT_WX_CALL_BILL_VCHPASS);
             AddClientContext("VaildataSave", canSave, true);
             // One row fewer than the base default, presumably to leave room for this page's extra
             // header fields.

@@ -18,7 +18,7 @@ namespace ElreRia.Vch
             Context["RepairMode"] = RepairBillUtils.GetRepairMode();
             Context["State"] = RepairBillUtils.GetState();
             Context["WxProperty"] = RepairBillUtils.GetWxProperty();
-            bool canSave = AppUtils.LoginUserInfo.CheckLimit(OperatorLimit.LIMIT_WX_REPLACE_BILL_VCHPASS);
+            bool canSave = Limit.CheckLimit(OperatorLimit.LIMIT_WX_REPLACE_BILL_VCHPASS);
             AddClientContext("VaildataSave", canSave, true);
             // Three rows are taken off the base default row count.
             Context["DefaultRowCount"] = Convert.ToInt32(Context["DefaultRowCount"]) - 3;

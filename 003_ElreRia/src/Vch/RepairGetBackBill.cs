@@ -17,7 +17,7 @@ namespace ElreRia.Vch
 		    base.Initialize();
             Context["RepairMode"] = RepairBillUtils.GetRepairMode();
             Context["State"] = RepairBillUtils.GetState();
-            bool canSave = AppUtils.LoginUserInfo.CheckLimit(OperatorLimit.LIMIT_WX_GETBACK_BILL_VCHPASS);
+            bool canSave = Limit.CheckLimit(OperatorLimit.LIMIT_WX_GETBACK_BILL_VCHPASS);
             AddClientContext("VaildataSave", canSave, true);
             // Three rows are removed, as on the replacement page.
             Context["DefaultRowCount"] = Convert.ToInt32(Context["DefaultRowCount"]) - 3;
