@@ -61,7 +61,7 @@ namespace ElreRia.Base
                     // along with the client's fields.
                     data["OperatorId"] = UserInfo.UserID;
                     // The procedure's return value is passed back to the client unchanged.
-                    dbHelper.ExecuteProcedureAndReturnValue("Gp_BtypeCreditSet", out rtnValue, data);
+                    rtnValue = dbHelper.ExecuteReturnValueProcedure("Gp_BtypeCreditSet", data);
                 }
                 return rtnValue;
             }
@@ -152,7 +152,7 @@ namespace ElreRia.Base
                     return new DataTable();//第一次加载列表不出数据
                 else
                 {
-                    DataTable dt = dbHelper.ExecuteProcedureAndOutputParameter("Web_GetBtypeCredit", ref data, queryParams);
+                    DataTable dt = dbHelper.ExecuteOutputParameterProcedure("Web_GetBtypeCredit", ref data, queryParams);
                     return dt;
                 }
             }

@@ -1,0 +1,5 @@
+-- Written for the SQL Server replacement (stubs/SqlServer): PostgreSQL, loaded into A8_Data by
+-- stubs/SqlServer/start-db.sh after 003_ElreRia/db/, each folder in name order. The objects common
+-- to every part (sysdata, SysData1, Userconfig, f_split) are in 003_ElreRia/db/000_common.sql;
+-- how to write a procedure for the replacement is at its top. This part's objects go in files
+-- named after this one.
