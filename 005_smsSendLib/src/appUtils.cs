@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Security.Cryptography;
+using System.Configuration;
 
 
 namespace smsSendLib
@@ -47,6 +48,15 @@ namespace smsSendLib
             }
 
             return result;
+        }
+
+
+        /// <summary>
+        /// 接口地址: 服务器地址取调用方配置 appSettings 的 SmsServer, 未配置时为 https://sms.mibenia.com
+        /// </summary>
+        public static string ServerUrl(string path)
+        {
+            return (ConfigurationManager.AppSettings["SmsServer"] ?? "https://sms.mibenia.com") + path;
         }
 
 

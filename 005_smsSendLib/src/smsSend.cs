@@ -23,7 +23,7 @@ namespace smsSendLib
             var time = smsSendLib.AppUtils.ConvertDateTimeInt(DateTime.Now);
             var nonce = new Random(Guid.NewGuid().GetHashCode()).Next(100000000);
            
-            string url = "https://sms.mibenia.com/v1/smssvr/searchappinfo";  //接口地址
+            string url = smsSendLib.AppUtils.ServerUrl("/v1/smssvr/searchappinfo");  //接口地址
 
             var obj = new { Appid= appId, Sign = smsSendLib.AppUtils.EncryptMd5(appId+appKey+time+nonce), Timestamp= time, Nonce= nonce };
 
@@ -66,7 +66,7 @@ namespace smsSendLib
             var nonce = new Random(Guid.NewGuid().GetHashCode()).Next(100000000);
 
             
-            string url = "https://sms.mibenia.com/v1/smssvr/sendsms";  //接口地址
+            string url = smsSendLib.AppUtils.ServerUrl("/v1/smssvr/sendsms");  //接口地址
 
             var obj = new { Appid = appId, Sign = smsSendLib.AppUtils.EncryptMd5(appId + appKey + time + nonce), Timestamp = time, Nonce = nonce, NationCode = nationCode, Mobile = mobile, SendContent = sendContent };
 
@@ -114,7 +114,7 @@ namespace smsSendLib
             var nonce = new Random(Guid.NewGuid().GetHashCode()).Next(100000000);
 
 
-            string url = "https://sms.mibenia.com/v1/smssvr/sendmultisms";  //接口地址
+            string url = smsSendLib.AppUtils.ServerUrl("/v1/smssvr/sendmultisms");  //接口地址
 
             var obj = new { Tels = Tels, Appid = appId, Sign = smsSendLib.AppUtils.EncryptMd5(appId + appKey + time + nonce), Timestamp = time, Nonce = nonce, SendContent = sendContent };
 
@@ -158,7 +158,7 @@ namespace smsSendLib
             var nonce = new Random(Guid.NewGuid().GetHashCode()).Next(100000000);
 
 
-            string url = "https://sms.mibenia.com/v1/smssvr/sendmarketingsms";  //接口地址
+            string url = smsSendLib.AppUtils.ServerUrl("/v1/smssvr/sendmarketingsms");  //接口地址
 
 
             var obj = new { Appid = appId, Sign = smsSendLib.AppUtils.EncryptMd5(appId + appKey + time + nonce), Timestamp = time, Nonce = nonce, NationCode = nationCode, Mobile = mobile, SendContent = sendContent };
@@ -201,7 +201,7 @@ namespace smsSendLib
             var nonce = new Random(Guid.NewGuid().GetHashCode()).Next(100000000);
 
 
-            string url = "https://sms.mibenia.com/v1/smssvr/sendmultimarketingsms";  //接口地址
+            string url = smsSendLib.AppUtils.ServerUrl("/v1/smssvr/sendmultimarketingsms");  //接口地址
 
             var obj = new { Tels = Tels, Appid = appId, Sign = smsSendLib.AppUtils.EncryptMd5(appId + appKey + time + nonce), Timestamp = time, Nonce = nonce, SendContent = sendContent };
 
@@ -244,7 +244,7 @@ namespace smsSendLib
             var nonce = new Random(Guid.NewGuid().GetHashCode()).Next(100000000);
 
 
-            string url = "https://sms.mibenia.com/v1/smssvr/createtemplate";  //接口地址
+            string url = smsSendLib.AppUtils.ServerUrl("/v1/smssvr/createtemplate");  //接口地址
 
             var obj = new { Appid = appId, Sign = smsSendLib.AppUtils.EncryptMd5(appId + appKey + time + nonce), Timestamp = time, Nonce = nonce, Text = text, Type = 0, Remark = remark};
 
@@ -287,7 +287,7 @@ namespace smsSendLib
             var nonce = new Random(Guid.NewGuid().GetHashCode()).Next(100000000);
 
 
-            string url = "https://sms.mibenia.com/v1/smssvr/modifytemplate";  //接口地址
+            string url = smsSendLib.AppUtils.ServerUrl("/v1/smssvr/modifytemplate");  //接口地址
 
             var obj = new { Appid = appId, Sign = smsSendLib.AppUtils.EncryptMd5(appId + appKey + time + nonce), Timestamp = time, Nonce = nonce, Text = text, Remark=remark, TemplateId = templateId };
 
@@ -330,7 +330,7 @@ namespace smsSendLib
             var nonce = new Random(Guid.NewGuid().GetHashCode()).Next(100000000);
 
 
-            string url = "https://sms.mibenia.com/v1/smssvr/removetemplate";  //接口地址
+            string url = smsSendLib.AppUtils.ServerUrl("/v1/smssvr/removetemplate");  //接口地址
 
             var obj = new { Appid = appId, Sign = smsSendLib.AppUtils.EncryptMd5(appId + appKey + time + nonce), Timestamp = time, Nonce = nonce, TemplateId = templateId };
 
@@ -373,7 +373,7 @@ namespace smsSendLib
             var nonce = new Random(Guid.NewGuid().GetHashCode()).Next(100000000);
 
 
-            string url = "https://sms.mibenia.com/v1/smssvr/searchsms";  //接口地址
+            string url = smsSendLib.AppUtils.ServerUrl("/v1/smssvr/searchsms");  //接口地址
 
             var obj = new { Appid = appId, Sign = smsSendLib.AppUtils.EncryptMd5(appId + appKey + time + nonce), Timestamp = time, Nonce = nonce, BeginDate= BeginDate, EndDate= EndDate, PageIndex = PageIndex, PageSize = PageSize };
 
@@ -416,7 +416,7 @@ namespace smsSendLib
             var nonce = new Random(Guid.NewGuid().GetHashCode()).Next(100000000);
 
 
-            string url = "https://sms.mibenia.com/v1/smssvr/searchtemplatebyid";  //接口地址
+            string url = smsSendLib.AppUtils.ServerUrl("/v1/smssvr/searchtemplatebyid");  //接口地址
 
             var obj = new { Appid = appId, Sign = smsSendLib.AppUtils.EncryptMd5(appId + appKey + time + nonce), Timestamp = time, Nonce = nonce, TemplateId = templateid};
 
