@@ -61,8 +61,7 @@ namespace Stubs.Sms
                     JObject req;
                     using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
                         req = JObject.Parse(reader.ReadToEnd());
-                    lock (messages)
-                        answer = SignOk(req) ? Answer(call.Substring("/v1/smssvr/".Length), req) : Fail(1001, "签名错误");
+                    answer = SignOk(req) ? Answer(call.Substring("/v1/smssvr/".Length), req) : Fail(1001, "签名错误");
                 }
             }
             catch (Exception ex) { answer = Fail(1000, "请求错误: " + ex.Message); }
