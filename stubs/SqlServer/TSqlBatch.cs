@@ -277,18 +277,19 @@ namespace SqlServerReplacement
             {
                 Token token = t[i];
                 int next = NextSignificant(t, i);
-                if ((token.Is("dbo") || token.Is("[dbo]")) && next < t.Count && t[next].Is("."))
+                if (token.Kind == Kind.Quoted && token.Text[0] == '[')
+                {
+                    string name = token.Text.Trim('[', ']');
+                    bool plain = Regex.IsMatch(name, "^[A-Za-z_][A-Za-z0-9_]*$");
+                    t[i] = token = new Token(plain ? Kind.Word : Kind.Quoted, plain ? name : "\"" + name.ToLowerInvariant() + "\"");
+                }
+                if (token.Is("dbo") && next < t.Count && t[next].Is("."))
                 {
                     t.RemoveRange(i, next - i + 1);
                     i--;
                     continue;
                 }
-                if (token.Kind == Kind.Quoted && token.Text[0] == '[')
-                {
-                    string name = token.Text.Trim('[', ']');
-                    token.Text = Regex.IsMatch(name, "^[A-Za-z_][A-Za-z0-9_]*$") ? name : "\"" + name.ToLowerInvariant() + "\"";
-                }
-                else if (token.Kind == Kind.Text && token.Text[0] != '\'') token.Text = token.Text.Substring(1);
+                if (token.Kind == Kind.Text && token.Text[0] != '\'') token.Text = token.Text.Substring(1);
                 else if (token.Kind == Kind.Text && i > 0 && t[PreviousSignificant(t, i)].Is("AS")) token.Text = "\"" + token.Text.Trim('\'') + "\"";
                 else if (token.Is("ISNULL")) token.Text = "COALESCE";
                 else if (token.Is("SCOPE_IDENTITY")) token.Text = "lastval";
