@@ -1,7 +1,7 @@
 -- Repair bills (维修单据: 报修 171, 换机 168, 取件 167) for the pages Vch/RepairCallBill,
 -- Vch/RepairChangeBill and Vch/RepairGetBackBill.
--- Written for the SQL Server replacement (stubs/SqlServer): PostgreSQL, a stored procedure is the
--- function of the same name, its RETURN value is the function's integer result.
+-- Written for the SQL Server replacement (stubs/SqlServer): PostgreSQL, loaded into A8_Data by
+-- stubs/SqlServer/start-db.sh; a stored procedure is the function of the same name.
 
 -- Base records the bill header names; another script may have made them already.
 CREATE TABLE IF NOT EXISTS employee (typeid varchar(50) PRIMARY KEY);
@@ -17,7 +17,8 @@ ALTER TABLE stock ADD COLUMN IF NOT EXISTS fullname varchar(100);
 ALTER TABLE atype ADD COLUMN IF NOT EXISTS fullname varchar(100);
 ALTER TABLE ptype ADD COLUMN IF NOT EXISTS usercode varchar(50), ADD COLUMN IF NOT EXISTS fullname varchar(100);
 
--- Bill headers. checkman is the operator who made the bill, billdetail the auditor's id.
+-- Bill headers. checkman is the operator who made the bill, billdetail the auditor's id
+-- (LoginUser.ETypeID).
 CREATE TABLE IF NOT EXISTS billindex (
     billnumberid serial PRIMARY KEY,
     billtype int NOT NULL,
@@ -124,8 +125,9 @@ CREATE OR REPLACE FUNCTION Gp_SaveWxBillIndex(billnumberid text, billtype text, 
     ktypeid2 text, ktypeid3 text, alertday text, explain text, comment text, atypeid text,
     totalinmoney text, totalmoney text, preference text, wxmanid text, linkman text, linktel text,
     linkaddr text, jiejianbillnumberid text, jiejianid text, baoxiubillnumberid text, baoxiuid text,
-    ifhidejiejian text, ifwx text, buydate text, serial text, wxtotal text, ptypeid text, errdes text)
-RETURNS int LANGUAGE plpgsql AS $$
+    ifhidejiejian text, ifwx text, buydate text, serial text, wxtotal text, ptypeid text, errdes text,
+    OUT returnvalue int)
+LANGUAGE plpgsql AS $$
 #variable_conflict use_column
 DECLARE
     id int := coalesce(nullif($1, '')::int, 0);
@@ -147,18 +149,17 @@ BEGIN
         buydate = nullif($29, ''), serial = $30, wxtotal = coalesce(nullif($31, '')::numeric, 0),
         ptypeid = nullif($32, ''), errdes = $33
     WHERE b.billnumberid = id;
-    RETURN id;
+    returnvalue := id;
 END
 $$;
 
 CREATE OR REPLACE FUNCTION Gp_InsertWxBill(billnumberid text, ptypeid text, qty text, price text,
     total text, serial text, jiejianserial text, repairmode text, baoxiu text, state text,
     wxproperty text, errdes text, comment text)
-RETURNS int LANGUAGE sql AS $$
+RETURNS void LANGUAGE sql AS $$
     INSERT INTO WxBill (billnumberid, ptypeid, qty, price, total, serial, jiejianserial, repairmode,
         baoxiu, state, wxproperty, errdes, comment)
     VALUES ($1::int, nullif($2, ''), coalesce(nullif($3, '')::numeric, 0), coalesce(nullif($4, '')::numeric, 0),
         coalesce(nullif($5, '')::numeric, 0), $6, $7, nullif($8, '')::int, nullif($9, '')::int,
-        nullif($10, '')::int, nullif($11, '')::int, $12, $13)
-    RETURNING dlyorder;
+        nullif($10, '')::int, nullif($11, '')::int, $12, $13);
 $$;

@@ -35,7 +35,7 @@ namespace ElreRia.Vch
             using (DbHelper dbHelper = AppUtils.CreateDbHelper())
             {
                 dbHelper.AddParameter("@typeid", userId);
-                return Convert.ToString(dbHelper.ExecuteScalerSQL("select fullname from employee where typeid=@typeid"));
+                return Convert.ToString(dbHelper.ExecuteScalerSQL("select UserName from LoginUser where ETypeID=@typeid"));
             }
         }
 
