@@ -8,7 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.IO;
-using IWshRuntimeLibrary;
 using System.ServiceProcess;
 
 using System.Data.SqlClient;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
-using IWshRuntimeLibrary;
 
 using System.Data.SqlClient;
 using Microsoft.SqlServer.Management.Common;

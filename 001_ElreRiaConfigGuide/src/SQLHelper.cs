@@ -1,0 +1,66 @@
+using System.Configuration;
+using System.Data;
+using System.Data.Common;
+
+namespace ElreRia.ConfigGuide
+{
+    /// <summary>
+    /// 执行SQL语句。连接通过 DbProviderFactories 打开，提供程序由配置文件指定（未指定时为 System.Data.SqlClient）
+    /// </summary>
+    public class SQLHelper
+    {
+        private readonly DbProviderFactory factory;
+        private readonly string connectionString;
+
+        public SQLHelper(string server, string userName, string password, string database)
+        {
+            factory = DbProviderFactories.GetFactory(ConfigurationManager.AppSettings["DbProvider"] ?? "System.Data.SqlClient");
+            DbConnectionStringBuilder builder = factory.CreateConnectionStringBuilder();
+            builder["Data Source"] = server ?? string.Empty;
+            builder["User ID"] = userName ?? string.Empty;
+            builder["Password"] = password ?? string.Empty;
+            builder["Initial Catalog"] = database;
+            connectionString = builder.ConnectionString;
+        }
+
+        private DbCommand CreateCommand(DbConnection conn, string sql, DbParameter[] parameters)
+        {
+            DbCommand cmd = conn.CreateCommand();
+            cmd.CommandText = sql;
+            cmd.Parameters.AddRange(parameters);
+            return cmd;
+        }
+
+        public DbParameter CreateParameter(string name, object value)
+        {
+            DbParameter p = factory.CreateParameter();
+            p.ParameterName = name;
+            p.Value = value;
+            return p;
+        }
+
+        public DataSet ExcuteDSSql(string sql, params DbParameter[] parameters)
+        {
+            using (DbConnection conn = factory.CreateConnection())
+            {
+                conn.ConnectionString = connectionString;
+                conn.Open();
+                DbDataAdapter adapter = factory.CreateDataAdapter();
+                adapter.SelectCommand = CreateCommand(conn, sql, parameters);
+                DataSet ds = new DataSet();
+                adapter.Fill(ds);
+                return ds;
+            }
+        }
+
+        public int ExcuteNonSql(string sql, params DbParameter[] parameters)
+        {
+            using (DbConnection conn = factory.CreateConnection())
+            {
+                conn.ConnectionString = connectionString;
+                conn.Open();
+                return CreateCommand(conn, sql, parameters).ExecuteNonQuery();
+            }
+        }
+    }
+}
