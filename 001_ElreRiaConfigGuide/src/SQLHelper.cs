@@ -5,7 +5,7 @@ using System.Data.Common;
 namespace ElreRia.ConfigGuide
 {
     /// <summary>
-    /// 执行SQL语句。连接通过 DbProviderFactories 打开，提供程序由配置文件指定（未指定时为 System.Data.SqlClient）
+    /// 执行SQL语句。连接通过 DbProviderFactories 打开，提供程序由配置文件的 providerName 指定（未指定时为 System.Data.SqlClient）
     /// </summary>
     public class SQLHelper
     {
@@ -14,8 +14,8 @@ namespace ElreRia.ConfigGuide
 
         public SQLHelper(string server, string userName, string password, string database)
         {
-            factory = DbProviderFactories.GetFactory(ConfigurationManager.AppSettings["DbProvider"] ?? "System.Data.SqlClient");
-            DbConnectionStringBuilder builder = factory.CreateConnectionStringBuilder();
+            factory = DbProviderFactories.GetFactory(ConfigurationManager.AppSettings["providerName"] ?? "System.Data.SqlClient");
+            DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
             builder["Data Source"] = server ?? string.Empty;
             builder["User ID"] = userName ?? string.Empty;
             builder["Password"] = password ?? string.Empty;
@@ -45,10 +45,17 @@ namespace ElreRia.ConfigGuide
             {
                 conn.ConnectionString = connectionString;
                 conn.Open();
-                DbDataAdapter adapter = factory.CreateDataAdapter();
-                adapter.SelectCommand = CreateCommand(conn, sql, parameters);
                 DataSet ds = new DataSet();
-                adapter.Fill(ds);
+                using (DbDataReader reader = CreateCommand(conn, sql, parameters).ExecuteReader())
+                {
+                    // 每个结果集一张表
+                    while (!reader.IsClosed)
+                    {
+                        DataTable table = new DataTable();
+                        table.Load(reader);
+                        ds.Tables.Add(table);
+                    }
+                }
                 return ds;
             }
         }

@@ -1,6 +1,6 @@
 // Stand-in for Microsoft.SqlServer.Management.Smo / .Common (SQL Server Management Objects), which run only
 // against SQL Server. It works over the SQL Server replacement (stubs/SqlServer): connections are opened through
-// ADO.NET's DbProviderFactories with the provider the program's configuration names, and SQL Server's
+// ADO.NET's DbProviderFactories with the provider the program's configuration names (appSetting providerName), and SQL Server's
 // databases, tables and procedures are PostgreSQL's databases, tables and functions. Only the members the setup
 // wizard calls.
 using System;
@@ -63,8 +63,8 @@ namespace Microsoft.SqlServer.Management.Common
 
         private DbConnection Open(string database)
         {
-            DbProviderFactory factory = DbProviderFactories.GetFactory(ConfigurationManager.AppSettings["DbProvider"] ?? "System.Data.SqlClient");
-            DbConnectionStringBuilder builder = factory.CreateConnectionStringBuilder();
+            DbProviderFactory factory = DbProviderFactories.GetFactory(ConfigurationManager.AppSettings["providerName"] ?? "System.Data.SqlClient");
+            DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
             builder["Data Source"] = ServerInstance;
             builder["User ID"] = Login;
             builder["Password"] = Password;
@@ -106,8 +106,7 @@ namespace Microsoft.SqlServer.Management.Smo
         /// <summary>Ends the database's open connections and drops it.</summary>
         public void KillDatabase(string database)
         {
-            connection.Execute("master", "SELECT pg_terminate_backend(pid) FROM pg_stat_activity WHERE datname = @p0 AND pid <> pg_backend_pid()", database);
-            connection.Execute("master", "DROP DATABASE \"" + database.Replace("\"", "\"\"") + "\"");
+            connection.Execute("master", "DROP DATABASE \"" + database.Replace("\"", "\"\"") + "\" WITH (FORCE)");
         }
 
         /// <summary>There are no .mdf/.ldf files here to attach.</summary>
