@@ -1,13 +1,12 @@
 // Stand-in for Microsoft.SqlServer.Management.Smo / .Common (SQL Server Management Objects), which run only
-// against SQL Server. It works over the SQL Server replacement (stubs/SqlServer): connections are opened through
-// ADO.NET's DbProviderFactories with the provider the program's configuration names (appSetting providerName), and SQL Server's
-// databases, tables and procedures are PostgreSQL's databases, tables and functions. Only the members the setup
-// wizard calls.
+// against SQL Server. It works over the SQL Server replacement (stubs/SqlServer), whose connections it opens:
+// SQL Server's databases, tables and procedures are PostgreSQL's databases, tables and functions there. Only the
+// members the setup wizard calls.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using System.Configuration;
 using System.Data.Common;
+using SqlServerReplacement;
 
 namespace Microsoft.SqlServer.Management.Common
 {
@@ -63,13 +62,12 @@ namespace Microsoft.SqlServer.Management.Common
 
         private DbConnection Open(string database)
         {
-            DbProviderFactory factory = DbProviderFactories.GetFactory(ConfigurationManager.AppSettings["providerName"] ?? "System.Data.SqlClient");
             DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
             builder["Data Source"] = ServerInstance;
             builder["User ID"] = Login;
             builder["Password"] = Password;
             builder["Initial Catalog"] = database;
-            DbConnection conn = factory.CreateConnection();
+            DbConnection conn = ReplacementFactory.Instance.CreateConnection();
             conn.ConnectionString = builder.ConnectionString;
             conn.Open();
             return conn;

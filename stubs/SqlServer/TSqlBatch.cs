@@ -2,7 +2,8 @@
 // or one stored-procedure call on PostgreSQL.
 // A batch is split into statements (at ';' or where a new statement begins), which run one by one:
 // DECLARE @v and SET @v = expr keep the variable here; IF cond stmt [ELSE stmt] is decided here
-// (one statement per branch). Each other statement is rewritten: dbo. dropped, [x] -> x,
+// (one statement per branch, or IF cond BEGIN ... END; RESTORE: see TSqlBatch.Restore.cs).
+// Each other statement is rewritten: dbo. dropped, [x] -> x,
 // N'..' -> '..', ISNULL -> COALESCE, SCOPE_IDENTITY()/@@IDENTITY -> lastval(),
 // VARCHAR(MAX) -> text, NVARCHAR -> varchar, DATETIME -> timestamp, SELECT TOP n -> LIMIT n,
 // SELECT alias = expr -> expr AS alias, AS 'x' -> AS "x", DELETE t WHERE -> DELETE FROM t WHERE,
@@ -18,7 +19,7 @@ using Npgsql;
 
 namespace SqlServerReplacement
 {
-    internal sealed class TSqlBatch
+    internal sealed partial class TSqlBatch
     {
         private enum Kind { Word, Text, Quoted, Punct, Space }
 
@@ -67,11 +68,17 @@ namespace SqlServerReplacement
                 switch (statement[0].Upper)
                 {
                     case "IF":
+                        string block = Block(statements[i]);
                         List<Token> test = Tokenize("SELECT CASE WHEN ");
-                        test.AddRange(statements[i].SkipWhile(t => !t.Is("IF")).Skip(1));
+                        test.AddRange(statements[i].SkipWhile(t => !t.Is("IF")).Skip(1).TakeWhile(t => block == null || !t.Is("BEGIN")));
                         test.AddRange(Tokenize(" THEN 1 ELSE 0 END"));
                         skipElse = Convert.ToInt32(Query(test)?.Rows[0][0]) == 1;
-                        if (!skipElse) i++;
+                        if (block != null && skipElse) tables.AddRange(Run(block));
+                        else if (block == null && !skipElse) i++;
+                        break;
+                    case "RESTORE":
+                        DataTable restored = Restore(statement);
+                        if (restored != null) tables.Add(restored);
                         break;
                     case "ELSE":
                         if (skipElse) i++;

@@ -5,7 +5,8 @@
 #   003_ElreRia/db/*.sql         then
 #   006_WmsTransfer/db/*.sql     each folder's files in name order (000_common.sql first):
 # a script that uses another's objects takes a later name. Every script is PostgreSQL written for the
-# replacement. Run as root (CI) or as the postgres user; safe to run again.
+# replacement. It also (re)creates master, the server's own database, with stubs/SqlServer/*.sql.
+# Run as root (CI) or as the postgres user; safe to run again.
 set -euo pipefail
 cd "$(dirname "$0")/../.."
 if [ -z "$(pg_lsclusters -h)" ]; then pg_createcluster "$(ls /usr/lib/postgresql | sort -n | tail -1)" main; fi
@@ -19,5 +20,10 @@ admin -c "CREATE DATABASE \"A8_Data\" OWNER sa ENCODING 'UTF8' TEMPLATE template
 for script in stubs/SqlServer/*.sql 003_ElreRia/db/*.sql 006_WmsTransfer/db/*.sql; do
     [ -f "$script" ] || continue
     PGPASSWORD=sa psql -h 127.0.0.1 -p "$port" -U sa -d A8_Data -q -v ON_ERROR_STOP=1 -f "$script" >/dev/null
+done
+admin -c 'DROP DATABASE IF EXISTS master WITH (FORCE);'
+admin -c "CREATE DATABASE master OWNER sa ENCODING 'UTF8' TEMPLATE template0;"
+for script in stubs/SqlServer/*.sql; do
+    PGPASSWORD=sa psql -h 127.0.0.1 -p "$port" -U sa -d master -q -v ON_ERROR_STOP=1 -f "$script" >/dev/null
 done
 echo "A8_Data loaded on 127.0.0.1:$port"
