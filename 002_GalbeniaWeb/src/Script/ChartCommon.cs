@@ -4,7 +4,6 @@ using System;
 using System.Globalization;
 using System.Web;
 using Galbenia.Web.Ajax;
-using Galbenia.Web.Common;
 using System.Collections.Generic;
 using System.Drawing;
 #endregion

@@ -225,7 +225,7 @@ namespace Galbenia.Web.UI.Chart
 
                     slice.LabelType = isValueVisible ? chartParams.pieLabelType : PieLabelType.None;
                     slice.LabelDetail.FontSpec.Size = chartParams.LabelDetailFontSize;
-                    slice.LabelDetail.FontSpec.Family = chartParams.LegendFontName;
+                    slice.LabelDetail.FontSpec.Family = chartParams.LabelDetailFontName;
                 }
                 else
                 {
