@@ -43,6 +43,12 @@ namespace Galbenia.Web.Script
         {
             if (value == null || type.IsInstanceOfType(value)) return value;
             if (value is HashObject && type.IsAssignableFrom(typeof(HashObject))) return value;
+            if (value is IList && type.IsAssignableFrom(typeof(HashObjectList)))
+            {
+                HashObjectList list = new HashObjectList();
+                foreach (object item in (IList)value) list.Add((IHashObject)item);
+                return list;
+            }
             return JToken.FromObject(value).ToObject(type);
         }
 

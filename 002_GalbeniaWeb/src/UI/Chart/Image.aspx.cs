@@ -156,9 +156,10 @@ namespace Galbenia.Web.UI.Chart
                 if (isValueVisible && ChartMode.Column == chartMode)
                 {
                     // Raising the scale top by one major step leaves room above the tallest bar
-                    // for its value label.
-                    graphPanel.Y2Axis.Scale.Max +=
-                        graphPanel.Y2Axis.Scale.MajorStep;
+                    // for its value label; the bars sit on YAxis, whose scale is set by AxisChange.
+                    graphPanel.AxisChange();
+                    graphPanel.YAxis.Scale.Max +=
+                        graphPanel.YAxis.Scale.MajorStep;
                     graphPanel.IsFontsScaled = false;
 
                     // Set the value label format
