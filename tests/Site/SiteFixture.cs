@@ -30,8 +30,9 @@ namespace Enterprise.Tests
             root = Path.Combine(Path.GetTempPath(), "site-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(root, "bin"));
             File.Copy(Path.Combine(repo, "003_ElreRia", "Web.config"), Path.Combine(root, "Web.config"));
-            foreach (string dll in Directory.GetFiles(output, "*.dll"))
-                File.Copy(dll, Path.Combine(root, "bin", Path.GetFileName(dll)));
+            foreach (string file in Directory.GetFiles(output))
+                if (file.EndsWith(".dll") || file.EndsWith(".exe"))
+                    File.Copy(file, Path.Combine(root, "bin", Path.GetFileName(file)));
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;

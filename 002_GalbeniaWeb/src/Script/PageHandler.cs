@@ -160,8 +160,13 @@ namespace Galbenia.Web.Script
         /// </summary>
         private static object ToClient(IHashObject context)
         {
-            // 分页数据源（DbPagerDataSource）在此换成它的数据，随分页数据源的问题加入
-            return context;
+            HashObject result = new HashObject();
+            foreach (KeyValuePair<string, object> entry in context)
+            {
+                DbPagerDataSource pager = entry.Value as DbPagerDataSource;
+                result[entry.Key] = pager != null ? pager.ToClient() : entry.Value;
+            }
+            return result;
         }
 
         private static Dictionary<string, Type> GetPageTypes()
