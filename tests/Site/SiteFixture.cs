@@ -11,7 +11,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The web site for page tests, once per test run: a temp site (003_ElreRia/Web.config and a bin/ with the
+    /// The web site for page tests, once per test run: a temp site (003_ElreRia's Web.config, Global.asax… and a bin/ with the
     /// test output's assemblies) served by stubs/WebHost (xsp4's stand-in) on 127.0.0.1 and a free port.
     /// Use it with [Collection("Site")] and a SiteFixture constructor argument; each NewClient() has its own session.
     /// </summary>
@@ -29,7 +29,8 @@ namespace Enterprise.Tests
             while (!File.Exists(Path.Combine(repo, "Enterprise.sln"))) repo = Path.GetDirectoryName(repo);
             root = Path.Combine(Path.GetTempPath(), "site-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(root, "bin"));
-            File.Copy(Path.Combine(repo, "003_ElreRia", "Web.config"), Path.Combine(root, "Web.config"));
+            foreach (string file in Directory.GetFiles(Path.Combine(repo, "003_ElreRia")))
+                File.Copy(file, Path.Combine(root, Path.GetFileName(file)));
             foreach (string file in Directory.GetFiles(output))
                 if (file.EndsWith(".dll") || file.EndsWith(".exe"))
                     File.Copy(file, Path.Combine(root, "bin", Path.GetFileName(file)));
