@@ -9,12 +9,20 @@ namespace ElreRia.ConfigGuide
     /// </summary>
     public class SQLHelper
     {
+        /// <summary>
+        /// 配置文件指定的提供程序
+        /// </summary>
+        public static DbProviderFactory Factory
+        {
+            get { return DbProviderFactories.GetFactory(ConfigurationManager.AppSettings["providerName"] ?? "System.Data.SqlClient"); }
+        }
+
         private readonly DbProviderFactory factory;
         private readonly string connectionString;
 
         public SQLHelper(string server, string userName, string password, string database)
         {
-            factory = DbProviderFactories.GetFactory(ConfigurationManager.AppSettings["providerName"] ?? "System.Data.SqlClient");
+            factory = Factory;
             DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
             builder["Data Source"] = server ?? string.Empty;
             builder["User ID"] = userName ?? string.Empty;

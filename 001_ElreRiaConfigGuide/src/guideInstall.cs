@@ -426,13 +426,14 @@ namespace ElreRia.ConfigGuide
             builder.Password = this.InstallInfo.password ?? string.Empty;
             builder.InitialCatalog = this.InstallInfo.databaseName ?? string.Empty;
 
-            SqlConnection conn = new SqlConnection(builder.ConnectionString);
+            System.Data.Common.DbConnection conn = SQLHelper.Factory.CreateConnection();
+            conn.ConnectionString = builder.ConnectionString;
             //打开数据库
             try
             {
                 conn.Open();
                 //创建一个sqlCommand对象
-                SqlCommand sqlcom = conn.CreateCommand();
+                System.Data.Common.DbCommand sqlcom = conn.CreateCommand();
 
                 string sql = "";
                 if (this.InstallInfo.edition == "1")

@@ -24,6 +24,10 @@ CREATE TABLE SysData1 (
     SubValue text
 );
 
+-- Edition flags, rewritten by the setup wizard for the edition installed.
+INSERT INTO sysdata (subname, subvalue, subcomment) VALUES ('Edition', '1', '版本');
+INSERT INTO SysData1 (SubName, SubValue) VALUES ('OffLine', '0');
+
 CREATE TABLE Userconfig (
     configname varchar(100) PRIMARY KEY,
     value text

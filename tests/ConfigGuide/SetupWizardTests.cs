@@ -21,7 +21,7 @@ namespace Enterprise.Tests
 
         private static InstallInfo Server()
         {
-            return new InstallInfo { databaseServer = "127.0.0.1", userName = "sa", password = "sa", edition = "1", virtualDirectoryName = "WizardTestVd" };
+            return new InstallInfo { databaseServer = "127.0.0.1", userName = "sa", password = "sa", edition = "2", virtualDirectoryName = "WizardTestVd" };
         }
 
         /// <summary>Plain PostgreSQL on a database of the replacement's server.</summary>
@@ -105,6 +105,8 @@ namespace Enterprise.Tests
                 Assert.True(info.databaseStatus, info.databaseErrorMessage);
                 Assert.Equal(1L, Scalar(NewDatabase, "SELECT count(*) FROM sysobjects WHERE xtype = 'U' AND name = 'SysData'"));
                 Assert.Equal(1L, Scalar("master", "SELECT count(*) FROM sysobjects WHERE xtype = 'U' AND name = 'RWXsysadmin'"));
+                Assert.Equal("2", Scalar(NewDatabase, "SELECT subvalue FROM sysdata WHERE subname = 'Edition'"));
+                Assert.Equal("4", Scalar(NewDatabase, "SELECT SubValue FROM SysData1 WHERE SubName = 'OffLine'"));
                 Assert.True(info.locationStatus, info.locationErrorMessage);
                 Assert.Contains("<application path=\"/WizardTestVd\">", File.ReadAllText("applicationHost.config"));
             }
