@@ -17,23 +17,23 @@ ALTER TABLE stock ADD COLUMN IF NOT EXISTS fullname varchar(100);
 ALTER TABLE atype ADD COLUMN IF NOT EXISTS fullname varchar(100);
 ALTER TABLE ptype ADD COLUMN IF NOT EXISTS usercode varchar(50), ADD COLUMN IF NOT EXISTS fullname varchar(100);
 
--- Bill headers. checkman is the operator who made the bill, billdetail the auditor's id
--- (LoginUser.ETypeID).
+-- Bill headers (also 006's; a new bill takes the next billnumberid). checkman is the operator who
+-- made the bill, billdetail the auditor's id (LoginUser.ETypeID).
 CREATE TABLE IF NOT EXISTS billindex (
-    billnumberid serial PRIMARY KEY,
+    billnumberid int PRIMARY KEY,
     billtype int NOT NULL,
-    billcode varchar(50) NOT NULL DEFAULT '',
-    billdate varchar(10) NOT NULL DEFAULT '',
-    redword int NOT NULL DEFAULT 0,
-    draft int NOT NULL DEFAULT 0,
-    ifcheck int NOT NULL DEFAULT 0,
-    checkman varchar(50) NOT NULL DEFAULT '',
-    billdetail varchar(50) NOT NULL DEFAULT '',
+    billcode varchar(50) DEFAULT '',
+    billdate date DEFAULT current_date,
+    redword int DEFAULT 0,
+    draft int DEFAULT 0,
+    ifcheck int DEFAULT 0,
+    checkman varchar(50) DEFAULT '',
+    billdetail varchar(50) DEFAULT '',
     etypeid varchar(50), dtypeid varchar(50), btypeid varchar(50),
     ktypeid varchar(50), ktypeid2 varchar(50), ktypeid3 varchar(50),
     alertday int, explain varchar(256), comment varchar(256), atypeid varchar(50),
     totalinmoney numeric(18,4) NOT NULL DEFAULT 0,
-    totalmoney numeric(18,4) NOT NULL DEFAULT 0,
+    totalmoney numeric(18,4) DEFAULT 0,
     preferencemoney numeric(18,4) NOT NULL DEFAULT 0,
     wxmanid varchar(50), linkman varchar(50), linktel varchar(50), linkaddr varchar(256),
     jiejianbillnumberid int, jiejianid varchar(50), baoxiubillnumberid int, baoxiuid varchar(50),
@@ -84,7 +84,8 @@ RETURNS TABLE (redword int, draft int, ifcheck int, billtype int, billnumberid i
     ifhidejiejian int, ifwx int, buydate varchar, serial varchar, wxtotal numeric, ptypeid varchar,
     ptype varchar, errdes varchar)
 LANGUAGE sql AS $$
-    SELECT b.redword, b.draft, b.ifcheck, b.billtype, b.billnumberid, b.checkman, b.billdetail, b.billdate,
+    SELECT b.redword, b.draft, b.ifcheck, b.billtype, b.billnumberid, b.checkman, coalesce(b.billdetail, ''),
+        to_char(b.billdate, 'YYYY-MM-DD'),
         b.billcode, b.etypeid, e.fullname, b.dtypeid, d.fullname, b.btypeid, bt.fullname, b.ktypeid,
         b.ktypeid2, k.fullname, k2.fullname, b.alertday, b.explain, b.comment, b.atypeid, a.fullname,
         b.totalinmoney, b.totalmoney, b.preferencemoney, b.wxmanid, w.fullname, b.linkman, b.linktel,
@@ -135,9 +136,10 @@ BEGIN
     IF id > 0 THEN
         DELETE FROM WxBill w WHERE w.billnumberid = id;
     ELSE
-        INSERT INTO billindex (billtype) VALUES ($2::int) RETURNING billindex.billnumberid INTO id;
+        SELECT coalesce(max(b.billnumberid), 0) + 1 INTO id FROM billindex b;
+        INSERT INTO billindex (billnumberid, billtype) VALUES (id, $2::int);
     END IF;
-    UPDATE billindex b SET billcode = coalesce($3, ''), billdate = coalesce($4, ''), checkman = coalesce($5, ''),
+    UPDATE billindex b SET billcode = coalesce($3, ''), billdate = coalesce(nullif($4, '')::date, current_date), checkman = $5,
         etypeid = nullif($6, ''), dtypeid = nullif($7, ''), btypeid = nullif($8, ''), ktypeid = nullif($9, ''),
         ktypeid2 = nullif($10, ''), ktypeid3 = nullif($11, ''), alertday = nullif($12, '')::int,
         explain = $13, comment = $14, atypeid = nullif($15, ''),
