@@ -10,7 +10,6 @@
  * refers to it directly.
  */
 using ElreRia.Common;
-using LiWoSon;
 
 namespace ElreRia
 {

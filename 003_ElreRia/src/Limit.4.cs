@@ -11,8 +11,6 @@
  */
 using System.Web;
 using ElreRia.Common;
-using Galbenia.AuthCenter.Entity;
-using Galbenia.AuthCenter.Facade;
 using System.Web.SessionState;
 namespace ElreRia
 {

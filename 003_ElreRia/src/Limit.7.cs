@@ -7,7 +7,6 @@
  * be found by searching for its property's name. Export and import rights come first, then print
  * rights, then the two print groups inside the regions.
  */
-using ElreRia.BLL;
 
 namespace ElreRia
 {

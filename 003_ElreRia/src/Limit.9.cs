@@ -7,8 +7,6 @@
  * both properties. No getter depends on another or keeps state, so properties can be read in any
  * order and any number of times.
  */
-using Galbenia.SpecificEngine;
-using Galbenia.DocumentEngine;
 using ElreRia.Common;
 
 

@@ -82,18 +82,14 @@ namespace ElreRia
         {
             configTools.InvalidateCache(dataBase);
 
-            // This clears "sysdata", not SysData1ClientCacheProvider.CacheName ("sysdata1"), so
-            // web clients holding "sysdata1" keep their copy.
-            Galbenia.Web.Script.Settings.InvalidateClientCache("sysdata");
+            Galbenia.Web.Script.Settings.InvalidateClientCache(SysData1ClientCacheProvider.CacheName);
         }
 
         public static void InvalidateAllCache()
         {
             configTools.InvalidateAllCache();
 
-            // This clears the client cache named "sysdata", not "sysdata1", while all server-side
-            // configTools entries are dropped.
-            Galbenia.Web.Script.Settings.InvalidateClientCache("sysdata");
+            Galbenia.Web.Script.Settings.InvalidateClientCache(SysData1ClientCacheProvider.CacheName);
         }
 
         /// <summary>
