@@ -44,7 +44,7 @@ namespace ElreRia
 
         public static string ConnectionString
         {
-            get { return ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString; }
+            get { return ConfigurationManager.ConnectionStrings["A8_Data"].ConnectionString; }
         }
     }
 }

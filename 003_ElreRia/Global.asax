@@ -1,0 +1,1 @@
+<%@ Application Inherits="ElreRia.Global" Language="C#" %>
