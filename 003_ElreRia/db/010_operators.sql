@@ -2,13 +2,11 @@
 -- stubs/SqlServer/start-db.sh. Branches (SType), the operators (LoginUser) with their rights
 -- strings, and Gp_GetAUserLim, which Limit reads them through.
 
--- 分支机构：ISSELFVERIFY为'0'时自审核；AcIniOver为1时已完成期初建账（Gp_OkIni_Account_MYear）
+-- 分支机构
 CREATE TABLE SType (
     TypeId varchar(50) PRIMARY KEY,
     UserCode varchar(50),
-    FullName varchar(100),
-    ISSELFVERIFY varchar(1) DEFAULT '1',
-    AcIniOver int DEFAULT 0
+    FullName varchar(100)
 );
 
 -- 操作员：ETypeID为操作员编号；Lim为权限串，第n位为'1'即有值为n的权限（ElreRia.Common.OperatorLimit）

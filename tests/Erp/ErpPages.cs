@@ -1,6 +1,5 @@
 using ElreRia;
 using ElreRia.Common;
-using ElreRia.Service;
 using Galbenia.Web.Ajax;
 using Galbenia.Web.Script;
 

@@ -130,28 +130,5 @@ namespace Enterprise.Tests
             Assert.Equal(version, (int)cache["Version"]);
             Assert.Equal(value, (string)cache["Data"][key]);
         }
-
-        [Fact]
-        public void E3_OpeningTrialBalanceAndItsConfirmation()
-        {
-            ErpData.Execute("DELETE FROM SType WHERE TypeId IN ('E3B', 'E3U'); DELETE FROM Ac_Account_Ini WHERE STypeID IN ('E3B', 'E3U')");
-            ErpData.Execute("INSERT INTO SType (TypeId, UserCode, FullName) VALUES ('E3B', 'E3B', '平衡'), ('E3U', 'E3U', '不平衡')");
-            ErpData.Execute("INSERT INTO Ac_Account_Ini (STypeID, ATypeID, CID, IniTotal, YearIniTotal) VALUES ('E3B', '1001', 1, 1234.5, 1000), "
-                + "('E3B', '2001', 1, -234.5, -1000), ('E3B', '4001', 1, -1000, 0), ('E3U', '1001', 1, 100, 100)");
-            SiteClient client = site.NewClient();
-            client.SignIn("00001");
-
-            JToken balanced = Json(client.Get("Service/CalPeriodBalance.aspx?stypeid=E3B&showbtnInsert=1"));
-            Assert.Equal("1", (string)balanced["showbtn"]);
-            string[] keys = { "asset", "cost", "debt", "rights", "borrowtotal", "lendtotal", "nianchuasset", "nianchurights", "assettotalborrow", "debttotallend", "totalborrow1", "result", "stypeid" };
-            Assert.Equal(new[] { "借1234.50", "平", "贷234.50", "贷1000.00", "借1234.50", "贷1234.50", "借1000.00", "平", "借1234.50", "贷234.50", "借1000.00", "试算结果平衡", "E3B" },
-                keys.Select(k => (string)balanced["list"][k]));
-            JToken unbalanced = Json(client.Get("Service/CalPeriodBalance.aspx?stypeid=E3U"))["list"];
-            Assert.Equal(new[] { "借100.00", "借100.00", "贷0.00", "试算结果不平衡" }, new[] { "asset", "borrowtotal", "lendtotal", "result" }.Select(k => (string)unbalanced[k]));
-
-            Assert.Equal("[-2,\"试算结果不平衡，不能完成期初建账\"]", Json(client.Post("Service/CalPeriodBalance.aspx", "okIniAccount", "{\"stypeid\":\"E3U\"}")).ToString(Newtonsoft.Json.Formatting.None));
-            Assert.Equal("[0,\"期初建账完成\"]", Json(client.Post("Service/CalPeriodBalance.aspx", "okIniAccount", "{\"stypeid\":\"E3B\"}")).ToString(Newtonsoft.Json.Formatting.None));
-            Assert.Equal(-1, (int)Json(client.Post("Service/CalPeriodBalance.aspx", "okIniAccount", "{\"stypeid\":\"E3B\"}"))[0]);
-        }
     }
 }

@@ -89,11 +89,11 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Signs the session in as operator userId (the tests' own sign-in page until the ERP's sign-in arrives).
+        /// Signs the session in as operator userId (stubs/SignIn; the operator must exist in LoginUser).
         /// </summary>
         public void SignIn(string userId)
         {
-            Assert.Equal(HttpStatusCode.OK, Post("Engine/TestSignIn.aspx", "SignIn", new JObject { ["userId"] = userId }.ToString()).StatusCode);
+            Assert.Equal(HttpStatusCode.OK, Get("SignIn.ashx?userid=" + Uri.EscapeDataString(userId)).StatusCode);
         }
 
         public static JToken Json(HttpResponseMessage response)

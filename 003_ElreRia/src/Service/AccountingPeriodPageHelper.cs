@@ -1,14 +1,16 @@
 using System;
 using System.Data;
 using Galbenia.Web.Script;
+using Galbenia.Web.BaseClass;
+using Galbenia.Web.Services;
 
 namespace ElreRia.Service
 {
     [Serializable]
-    public class AccountingPeriodPagerSource : DbPagerDataSource
+    public class AccountingPeriodPagerSource : XWDbPagerDataSource
     {
         public AccountingPeriodPagerSource(IHashObject pageParams)
-            : base(UserInfo.ConnectionString)
+            : base(UserInfo.DataOperateServerConnectionString)
         {
             // queryParams is the caller's own hash, so the defaults written below also appear in
             // the caller's object.
