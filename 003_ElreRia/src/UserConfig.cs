@@ -7,7 +7,7 @@ namespace ElreRia
     /// <summary>
     /// Userconfig表中的配置（名称小写），经ConfigTools缓存；也以客户端缓存"userconfig"提供给页面
     /// </summary>
-    public static class UserConfig
+    public static partial class UserConfig
     {
         static ConfigTools configTools = new ConfigTools(GetConfigData);
 
