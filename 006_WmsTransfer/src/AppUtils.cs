@@ -7,7 +7,6 @@ using System.Threading;
 using System.Data;
 using System.Security.Cryptography;
 using Galbenia.Web.Script;
-using Galbenia.Web.Ajax;
 using WmsTransfer.Model;
 
 namespace WmsTransfer

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using Galbenia.Web.Script;
 using System.Data;
-using sollarel;
 namespace WmsTransfer
 {
     using Model;

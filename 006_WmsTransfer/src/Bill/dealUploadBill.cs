@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Web;
-using WmsPlugin.Extentions;
 namespace WmsTransfer.Bill
 {
     public static class dealUploadBill

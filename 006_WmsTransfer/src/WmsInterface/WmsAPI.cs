@@ -7,7 +7,6 @@ using System.IO;
 using System.Net;
 using System.Web;
 using Galbenia.Web.Script;
-using Galbenia.Web.Ajax;
 using WmsTransfer.Model;
 
 namespace WmsTransfer.WmsInterface {
@@ -75,7 +74,7 @@ namespace WmsTransfer.WmsInterface {
                         // Sign is recomputed for every page because pageno changes; it is removed
                         // again after the post so the next GetSign does not include the previous
                         // signature.
-                        paras["sign"] = AppUtils.GetSign(paras);
+                        paras["sign"] = AppUtils.GetSign(paras, "");
                         paraobj = ServiceRequestPOST(paras);
                         paras.Remove("sign");
 
@@ -122,7 +121,7 @@ namespace WmsTransfer.WmsInterface {
                     // already read it, so a missing key still serialises null before this
                     // exception.
                     if (!parashash.ContainsKey("syncdata")) throw new Exception("没有传入syncdata参数");
-                    paras["sign"] = AppUtils.GetSign(paras);
+                    paras["sign"] = AppUtils.GetSign(paras, "");
                     paraobj = ServiceRequestPOST(paras);
                     var responseData = paraobj.GetValue<IHashObject>("response"); 
                     oklist = new ArrayList();
