@@ -26,7 +26,7 @@ namespace Stubs.Wms
         readonly Dictionary<string, string> accounts = new Dictionary<string, string>(); // "company/user" -> password
         readonly HashSet<string> authCodes = new HashSet<string>();
         readonly Dictionary<string, DateTime> tokens = new Dictionary<string, DateTime>();
-        long lastId = 1000;
+        long lastId = (long)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds * 1000; // ids unique over restarts
 
         /// <summary>Held lists: ptypes, btypes, employees, stocks, goodsstocks, inbills, outbills, tasks,
         /// accounts, subjects and the shop bills salebill, salebackbill, expensebill, gatheringbill.</summary>

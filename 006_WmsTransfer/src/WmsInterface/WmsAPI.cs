@@ -502,6 +502,7 @@ namespace WmsTransfer.WmsInterface {
                 HttpWebResponse response = (HttpWebResponse)wReq.GetResponse();
                 StreamReader readerStr = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
                 string resulString = readerStr.ReadToEnd();
+                response.Close();
                 ret["readerstr"] = resulString;
 
                 // An empty body is reported as an error rather than parsed.
