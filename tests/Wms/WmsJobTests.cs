@@ -248,16 +248,29 @@ namespace Enterprise.Tests
             var e = Linked();
             int buyOrder = WmsStandIn.Bill("orderindex", 301, e[2], e[1], e[0], 2, 3m);
             int saleOrder = WmsStandIn.Bill("orderindex", 300, e[2], e[1], e[0], 1, 9m);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://127.0.0.1/", ""), new HttpResponse(new StringWriter()));
+            // The conversions read the caller's address from the web request: they run in a request of an
+            // application domain of their own (on Mono a web context replaces the domain's configuration).
+            AppDomain web = AppDomain.CreateDomain("web", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                web.SetData("orders", new[] { buyOrder, saleOrder });
+                web.DoCallBack(ConvertOrdersInARequest);
+                Assert.Equal(new[] { "", "", "订单已生成单据" }, ((string[])web.GetData("errors")).Select(m => m.Contains("订单已生成单据") ? "订单已生成单据" : m));
+            }
+            finally { AppDomain.Unload(web); }
+            Assert.Equal((int)BillType.BuyIn, WmsStandIn.Sql("SELECT b.billtype FROM billindex b JOIN orderindex o ON o.tobillnumberid = b.billnumberid WHERE o.billnumberid = @id", "@id", buyOrder));
+            Assert.Equal(9m, WmsStandIn.Sql("SELECT b.totalmoney FROM billindex b JOIN orderindex o ON o.tobillnumberid = b.billnumberid WHERE o.billnumberid = @id", "@id", saleOrder));
+        }
+
+        static void ConvertOrdersInARequest()
+        {
+            var orders = (int[])AppDomain.CurrentDomain.GetData("orders");
             using (DbHelper db = TestDatabase.Open())
             {
-                Assert.Equal("", dealUploadBill.doBuyOrderToBuyBill(db, "00001", buyOrder + ",").GetValue<string>("errorinfo"));
-                Assert.Equal("", dealUploadBill.doSaleOrderToSaleBill(db, "00001", saleOrder.ToString()).GetValue<string>("errorinfo"));
-                Assert.Equal((int)BillType.BuyIn, WmsStandIn.Sql("SELECT b.billtype FROM billindex b JOIN orderindex o ON o.tobillnumberid = b.billnumberid WHERE o.billnumberid = @id", "@id", buyOrder));
-                Assert.Equal(9m, WmsStandIn.Sql("SELECT b.totalmoney FROM billindex b JOIN orderindex o ON o.tobillnumberid = b.billnumberid WHERE o.billnumberid = @id", "@id", saleOrder));
-                Assert.Contains("订单已生成单据", dealUploadBill.doBuyOrderToBuyBill(db, "00001", buyOrder.ToString()).GetValue<string>("errorinfo"));
+                HttpContext.Current = new HttpContext(new HttpRequest("", "http://127.0.0.1/", ""), new HttpResponse(new StringWriter()));
+                AppDomain.CurrentDomain.SetData("errors", new[] { dealUploadBill.doBuyOrderToBuyBill(db, "00001", orders[0] + ","), dealUploadBill.doSaleOrderToSaleBill(db, "00001", orders[1].ToString()),
+                    dealUploadBill.doBuyOrderToBuyBill(db, "00001", orders[0].ToString()) }.Select(r => r.GetValue<string>("errorinfo")).ToArray());
             }
-            HttpContext.Current = null;
         }
 
         [Fact]
