@@ -27,7 +27,7 @@ namespace WmsTransfer
                         Directory.CreateDirectory(path);
                     if(filename==null)
                         filename="";
-                    path = Path.Combine(path, DateTime.Now.ToString("yyyyMMddhh")+filename+".txt");
+                    path = Path.Combine(path, DateTime.Now.ToString("yyyyMMddHH")+filename+".txt");
                     FileStream fs = new FileStream(path, FileMode.Append, FileAccess.Write, FileShare.Read);
                     StreamWriter sw = new StreamWriter(fs);
                     sw.WriteLine(string.Format("{0}  {1}", DateTime.Now.ToLongTimeString(), message));

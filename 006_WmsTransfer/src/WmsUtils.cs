@@ -123,6 +123,7 @@ namespace WmsTransfer
                 GALREVOAddPtypeModel model = new GALREVOAddPtypeModel();
                 model.UserCode = row.GetValue<string>("usercode", "");
                 model.FullName = row.GetValue<string>("fullname", "");
+                model.Name = model.FullName;
                 model.Standard = row.GetValue<string>("standard", "");
                 model.Type = row.GetValue<string>("type", "");
                 model.Area = row.GetValue<string>("area", "");
@@ -193,6 +194,7 @@ namespace WmsTransfer
             GALREVOModifyPtypeModel model = new GALREVOModifyPtypeModel();
             model.UserCode = data.GetValue<string>("usercode", "");
             model.FullName = data.GetValue<string>("fullname", "");
+            model.Name = model.FullName;
             model.Standard = data.GetValue<string>("standard", "");
             model.Type = data.GetValue<string>("type", "");
             model.Area = data.GetValue<string>("area", "");
@@ -505,10 +507,10 @@ namespace WmsTransfer
             FuncResult = WmsAPI.Request(null, MethodName.ItemsQuery, helper);
             // Partner subjects and accounts are two calls joined into one list, partners first. A
             // missing response adds nothing.
-            list = FuncResult != null ? FuncResult.GetValue<IHashObjectList>("result") : new HashObjectList();
+            list = FuncResult.GetValue<IHashObjectList>("result", new HashObjectList());
             IHashObjectList list2 = new HashObjectList();
             FuncResult = WmsAPI.Request(null, MethodName.AccountQuery, helper);
-            list2 = FuncResult != null ? FuncResult.GetValue<IHashObjectList>("result") : new HashObjectList();
+            list2 = FuncResult.GetValue<IHashObjectList>("result", new HashObjectList());
             foreach (var item in list2)
             {
                 list.Add(item);
@@ -639,14 +641,14 @@ namespace WmsTransfer
                 {
                     syncdata["syncdata"] = inlist;
                     // Inbound and outbound bills go to the service in separate calls. Each result
-                    // adds its oklist and errlist to the totals. Code -2 also adds the service
-                    // message for the user.
+                    // adds its oklist and errlist to the totals. Code -2, and -999 for a request
+                    // that failed, also add the service message for the user.
                     ret = WmsAPI.Request(syncdata, MethodName.WmsStockInBillAdd, db);
-                    oklist.AddRange(ret.GetValue<ArrayList>("oklist"));
-                    errlist.AddRange(ret.GetValue<ArrayList>("errlist"));
-                    // Only code -2 produces a message here. Errors for single bills arrive in
-                    // errlist and are reported further down.
-                    if (ret.GetValue<int>("code", 0) == -2)
+                    oklist.AddRange(ret.GetValue<ArrayList>("oklist", new ArrayList()));
+                    errlist.AddRange(ret.GetValue<ArrayList>("errlist", new ArrayList()));
+                    // Only codes -2 and -999 produce a message here. Errors for single bills arrive
+                    // in errlist and are reported further down.
+                    if (ret.GetValue<int>("code", 0) <= -2)
                     {
                         IHashObject jsobject = new HashObject();
                         jsobject["showid"] = 1;
@@ -661,9 +663,9 @@ namespace WmsTransfer
                 {
                     syncdata["syncdata"] = outlist;
                     ret = WmsAPI.Request(syncdata, MethodName.WmsStockOutBillAdd, db);
-                    oklist.AddRange(ret.GetValue<ArrayList>("oklist"));
-                    errlist.AddRange(ret.GetValue<ArrayList>("errlist"));
-                    if (ret.GetValue<int>("code", 0) == -2)
+                    oklist.AddRange(ret.GetValue<ArrayList>("oklist", new ArrayList()));
+                    errlist.AddRange(ret.GetValue<ArrayList>("errlist", new ArrayList()));
+                    if (ret.GetValue<int>("code", 0) <= -2)
                     {
                         IHashObject jsobject = new HashObject();
                         jsobject["showid"] = 1;
@@ -691,10 +693,10 @@ namespace WmsTransfer
                         // lists below made of numbers only.
                         if (!ulong.TryParse(sourceid, out sourceidValue))
                             continue;
-                        // The returned type is the WMS type. InboundAllocate, which is what
-                        // ProductOrder_In is sent as, and ProductOrder_Out are flagged in
-                        // orderindex. Every other type is flagged in billindex.
-                        if (billtype == (int)BillType.InboundAllocate || billtype == (int)BillType.ProductOrder_Out)
+                        // The returned type is the WMS type. InboundAllocate and OutboundAllocate,
+                        // which are what ProductOrder_In and ProductOrder_Out are sent as, are
+                        // flagged in orderindex. Every other type is flagged in billindex.
+                        if (billtype == (int)BillType.InboundAllocate || billtype == (int)BillType.OutboundAllocate)
                             invchocinids += sourceid + ",";
                         else
                             sql_billIds += sourceid + ",";

@@ -104,13 +104,12 @@ namespace WmsTransfer.BaseSync
                 item["fullname"] = row["fullname"].ToString();
                 item["usercode"] = row["usercode"].ToString();
                 item["name"] = row["name"].ToString();
-                // The column names differ from the WMS keys: dtypeid becomes deptid, mob becomes
-                // mobile and pycode becomes namepy.
-                item["deptid"] = row["dtypeid"].ToString();
-                item["mobile"] = row["mob"].ToString();
+                // The keys are the ones EtypeSync reads: dtypeid, mob and comment; pycode becomes
+                // namepy.
+                item["dtypeid"] = row["dtypeid"].ToString();
+                item["mob"] = row["mob"].ToString();
                 item["tel"] = row["tel"].ToString();
-                // The key is spelled coment, not comment, unlike the other record types.
-                item["coment"] = row["comment"].ToString();
+                item["comment"] = row["comment"].ToString();
                 item["namepy"] = row["pycode"].ToString();
                 objList.Add(item);
             }

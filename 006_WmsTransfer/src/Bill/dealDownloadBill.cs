@@ -28,9 +28,9 @@ namespace WmsTransfer.Bill
                 // code is queried and staged in turn. A code that is not numeric makes int.Parse
                 // throw once a non-empty list reaches the save call.
                 string[] billtype = par.GetValue<string>("billtype").Split(',');
-                IHashObjectList list = new HashObjectList();
                 foreach (string type in billtype)
                 {
+                    IHashObjectList list = null;
                     if (type == "11")
                     {
                         list = WmsUtils.SaleBillQuery(helper, par);                       
@@ -179,7 +179,7 @@ namespace WmsTransfer.Bill
             // A missing or empty "details" list commits the header with no detail rows and still
             // counts as a success. The same parameter names are added again for every detail row
             // on the same helper.
-            foreach (IHashObject detail in bill.GetValue<ArrayList>("details"))
+            foreach (IHashObject detail in bill.GetValue<ArrayList>("details", new ArrayList()))
             {
                 try
                 {
@@ -241,7 +241,7 @@ namespace WmsTransfer.Bill
         private static void SaveDetailsWMSSaleBackBill(StringBuilder errorMsg, IHashObject bill, DbHelper billHelper, int billNumberId, ref int successCount, ref int errorCount)
         {
             string sqlExp = "";
-            foreach (IHashObject detail in bill.GetValue<ArrayList>("details"))
+            foreach (IHashObject detail in bill.GetValue<ArrayList>("details", new ArrayList()))
             {
                 try
                 {
@@ -291,7 +291,7 @@ namespace WmsTransfer.Bill
         private static void SaveDetailsWMSExpenseBill(StringBuilder errorMsg, IHashObject bill, DbHelper billHelper, int billNumberId, ref int successCount, ref int errorCount)
         {
             string sqlExp = "";
-            foreach (IHashObject detail in bill.GetValue<ArrayList>("details"))
+            foreach (IHashObject detail in bill.GetValue<ArrayList>("details", new ArrayList()))
             {
                 try
                 {
@@ -327,7 +327,7 @@ namespace WmsTransfer.Bill
         private static void SaveDetailsWMSGatherBill(StringBuilder errorMsg, IHashObject bill, DbHelper billHelper, int billNumberId, ref int successCount, ref int errorCount)
         {
             string sqlExp = "";
-            foreach (IHashObject detail in bill.GetValue<ArrayList>("details"))
+            foreach (IHashObject detail in bill.GetValue<ArrayList>("details", new ArrayList()))
             {
                 try
                 {

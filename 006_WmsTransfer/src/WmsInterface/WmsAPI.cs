@@ -19,7 +19,8 @@ namespace WmsTransfer.WmsInterface {
     {
         /// <summary>
         /// Never throws; any exception becomes code -999 with iserror=true. Query calls put a
-        /// HashObjectList in "result"; push calls put "oklist" and "errlist". Codes: 1 success, -1
+        /// HashObjectList in "result" (the task id query a List&lt;ulong&gt;); push calls put "oklist"
+        /// and "errlist". Codes: 1 success, -1
         /// errors reported, -2 service flagged iserror without per-item errors.
         /// </summary>
         public static IHashObject Request(IHashObject parashash, MethodName mname, DbHelper db)
@@ -63,6 +64,7 @@ namespace WmsTransfer.WmsInterface {
                     // gathered from earlier pages are still returned in "result".
                     ret["code"] = 1;
                     var listTemp = new HashObjectList();
+                    var idsTemp = new List<ulong>();
                     int pageNo = 1;
                     // Page size is fixed at 200 and the loop stops on the first page returning
                     // fewer rows, so with exactly 400 rows a third, empty page is fetched before
@@ -103,6 +105,12 @@ namespace WmsTransfer.WmsInterface {
                         // A missing list key ends paging as if the last page had been reached.
                         if (curlist == null)
                             break;
+                        // Task ids come as plain numbers, every other list as objects.
+                        if (returnOkKey == "taskids")
+                        {
+                            foreach (object id in curlist) idsTemp.Add(Convert.ToUInt64(id));
+                        }
+                        else
                         foreach (IHashObject item in curlist)
                         {
                             listTemp.Add(item);
@@ -113,7 +121,7 @@ namespace WmsTransfer.WmsInterface {
                         }
                         pageNo++;
                     }
-                    ret["result"] = listTemp;
+                    ret["result"] = returnOkKey == "taskids" ? (object)idsTemp : listTemp;
                 }
                 else
                 {
