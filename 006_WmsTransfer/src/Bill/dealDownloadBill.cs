@@ -25,8 +25,7 @@ namespace WmsTransfer.Bill
                 suscount = 0;
                 errorcount = 0;
                 // "billtype" holds a comma-separated list of type codes, such as "11,45", and each
-                // code is queried and staged in turn. A code that is not numeric makes int.Parse
-                // throw once a non-empty list reaches the save call.
+                // code is queried and staged in turn. A code other than these four is skipped.
                 string[] billtype = par.GetValue<string>("billtype").Split(',');
                 foreach (string type in billtype)
                 {
