@@ -1,16 +1,14 @@
 using System;
 using System.Data;
 using Galbenia.Web.Script;
-using Galbenia.Web.BaseClass;
-using Galbenia.Web.Services;
 
 namespace ElreRia.Service
 {
     [Serializable]
-    public class AccountingPeriodPagerSource : XWDbPagerDataSource
+    public class AccountingPeriodPagerSource : DbPagerDataSource
     {
         public AccountingPeriodPagerSource(IHashObject pageParams)
-            : base(UserInfo.DataOperateServerConnectionString)
+            : base(UserInfo.ConnectionString)
         {
             // queryParams is the caller's own hash, so the defaults written below also appear in
             // the caller's object.
