@@ -153,15 +153,16 @@ namespace Galbenia.Web.Service
                 IHashObject homePrintConfig = new HashObject();
                 homePrintConfig["EnabledCloundPrint"] = enable;
                 ResultMessageData id = printConfigHandler.PrintConfig(homePrintConfig);
+                if (id == null)
+                {
+                    ((ResultMessage)resData).Error("启用/关闭云打印配置失败");
+                    return resData;
+                }
                 // Per the doc comment, enable is 1 to turn cloud printing on and -1 to turn it
                 // off. On success the returned Data is replaced with that value.
                 if (((ResultMessage)id).IsSuccess())
                 {
                     id.Data = enable;
-                }
-                if (id == null)
-                {
-                    ((ResultMessage)new ResultMessageData()).Error("启用/关闭云打印配置失败");
                 }
                 return id;
             }
