@@ -4,7 +4,7 @@ using Galbenia.Web.Script;
 namespace Galbenia.Web.GraspCloundPrint
 {
     /// <summary>
-    /// 云打印：应用程序启动时注册的打印配置接口
+    /// 云打印：应用程序在启动时设置它的打印配置接口
     /// </summary>
     public static class CloundPrinter
     {
@@ -12,29 +12,17 @@ namespace Galbenia.Web.GraspCloundPrint
     }
 
     /// <summary>
-    /// 打印配置接口，由应用程序实现
+    /// 应用程序的打印配置：云打印服务器参数、启用标志的读写
     /// </summary>
     public interface IPrinterWebHandler
     {
-        /// <summary>
-        /// 云打印服务器相关参数
-        /// </summary>
         GraspCloundPrintConfig GraspCloundConfig();
 
-        /// <summary>
-        /// 保存打印配置
-        /// </summary>
-        ResultMessageData PrintConfig(IHashObject config);
+        ResultMessageData PrintConfig(IHashObject printConfig);
 
-        /// <summary>
-        /// 读取打印配置
-        /// </summary>
         IHashObject LoadPrintConfig();
     }
 
-    /// <summary>
-    /// 云打印配置
-    /// </summary>
     public class GraspCloundPrintConfig
     {
         public string PrintServer { get; set; }

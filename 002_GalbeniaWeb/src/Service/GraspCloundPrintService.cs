@@ -6,7 +6,6 @@ using Galbenia.ResultInfo;
 using Galbenia.Logging;
 using Galbenia.Web.Script;
 using Galbenia.Web.GraspCloundPrint;
-using Galbenia.Web.Common;
 using Galbenia.Web.Utils;
 using Newtonsoft.Json;
 
@@ -155,8 +154,9 @@ namespace Galbenia.Web.Service
                 ResultMessageData id = printConfigHandler.PrintConfig(homePrintConfig);
                 if (id == null)
                 {
-                    ((ResultMessage)resData).Error("启用/关闭云打印配置失败");
-                    return resData;
+                    id = new ResultMessageData();
+                    ((ResultMessage)id).Error("启用/关闭云打印配置失败");
+                    return id;
                 }
                 // Per the doc comment, enable is 1 to turn cloud printing on and -1 to turn it
                 // off. On success the returned Data is replaced with that value.

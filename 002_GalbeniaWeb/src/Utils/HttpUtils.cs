@@ -1,4 +1,3 @@
-using System.IO;
 using System.Net;
 using System.Text;
 
@@ -7,24 +6,16 @@ namespace Galbenia.Web.Utils
     public class HttpUtils
     {
         /// <summary>
-        /// POST 请求，请求体与应答都按 charset 编码
+        /// POST JSON到url，按charset读取应答文本
         /// </summary>
         public string DoPost(string url, string body, string charset)
         {
-            Encoding encoding = Encoding.GetEncoding(charset);
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
-            request.Method = "POST";
-            request.ContentType = "application/json; charset=" + charset;
-            byte[] data = encoding.GetBytes(body);
-            request.ContentLength = data.Length;
-            using (Stream stream = request.GetRequestStream())
+            using (WebClient client = new WebClient())
             {
-                stream.Write(data, 0, data.Length);
-            }
-            using (WebResponse response = request.GetResponse())
-            using (StreamReader reader = new StreamReader(response.GetResponseStream(), encoding))
-            {
-                return reader.ReadToEnd();
+                Encoding encoding = Encoding.GetEncoding(charset);
+                client.Encoding = encoding;
+                client.Headers[HttpRequestHeader.ContentType] = "application/json; charset=" + charset;
+                return client.UploadString(url, "POST", body);
             }
         }
     }

@@ -3,16 +3,24 @@ using System;
 namespace Galbenia.ResultInfo
 {
     /// <summary>
-    /// 处理结果：新建时为成功，Error 之后为失败
+    /// 操作结果：未设置错误时为成功
     /// </summary>
+    [Serializable]
     public class ResultMessage
     {
-        public bool Result { get; set; } = true;
-        public string Message { get; set; }
+        public bool Succeeded { get; private set; } = true;
+
+        public string Message { get; private set; }
+
+        public void Success()
+        {
+            Succeeded = true;
+            Message = null;
+        }
 
         public void Error(string message)
         {
-            Result = false;
+            Succeeded = false;
             Message = message;
         }
 
@@ -21,20 +29,16 @@ namespace Galbenia.ResultInfo
             Error(e.Message);
         }
 
-        public void Success()
-        {
-            Result = true;
-        }
-
         public bool IsSuccess()
         {
-            return Result;
+            return Succeeded;
         }
     }
 
     /// <summary>
-    /// 带数据的处理结果
+    /// 带数据的操作结果
     /// </summary>
+    [Serializable]
     public class ResultMessageData : ResultMessage
     {
         public object Data { get; set; }
