@@ -1,11 +1,12 @@
 using System;
 using System.Web;
 using Galbenia.Web.Script;
+using Galbenia.Web.GraspCloundPrint;
 
 namespace ElreRia
 {
     /// <summary>
-    /// 站点启动（Global.asax）：注册客户端缓存"userconfig"和"sysdata1"
+    /// 站点启动（Global.asax）：注册客户端缓存"userconfig"和"sysdata1"、云打印配置接口
     /// </summary>
     public class Global : HttpApplication
     {
@@ -13,6 +14,7 @@ namespace ElreRia
         {
             Settings.RegisterClientCache(UserConfigClientCacheProvider.CacheName, new UserConfigClientCacheProvider());
             Settings.RegisterClientCache(SysData1ClientCacheProvider.CacheName, new SysData1ClientCacheProvider());
+            CloundPrinter.PrinterWebHandler = new CloundPrintWebHandler();
         }
     }
 }
