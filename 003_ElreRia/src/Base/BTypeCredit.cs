@@ -183,16 +183,15 @@ namespace ElreRia.Base
                 if (dt.Rows.Count > 0)
                 {
                     // This removes columns from the shared QueryData table, so column positions
-                    // change for any later reader. Index 2 is still used afterwards, so the first
-                    // two remaining columns are skipped as well.
+                    // change for any later reader: the variable columns now start at index 0.
                     dt.Columns.Remove("usercode");
                     dt.Columns.Remove("fullname");
                     int c = dt.Columns.Count;
                     info.Name = "Customer";
-                    for (int i = cCustomerColumnStartIndex; i < c; i++)
+                    for (int i = 0; i < c; i++)
                     {
                         string colName = dt.Columns[i].ColumnName;
-                        if (info.Captions.Contains(colName))
+                        if (info.DataFields.Contains(colName))
                             continue;
                         // The caption is the text after the first underscore: "01_Main" gives
                         // "Main". A name without an underscore gives IndexOf -1, so the whole name
