@@ -1,5 +1,5 @@
-using System.Collections.Generic;
 using ElreRia;
+using Galbenia.Web.Script;
 
 namespace LiWoSon
 {
@@ -8,7 +8,7 @@ namespace LiWoSon
         /// <summary>
         /// 列表每页行数
         /// </summary>
-        public static void InitPageRows(IDictionary<string, object> context)
+        public static void InitPageRows(IHashObject context)
         {
             context["pagerows"] = CurrUser.PagerPageSize;
         }
@@ -16,7 +16,7 @@ namespace LiWoSon
         /// <summary>
         /// 信用额度（往来预警）的权限
         /// </summary>
-        public static void InitCreditLimits(IDictionary<string, object> context)
+        public static void InitCreditLimits(IHashObject context)
         {
             context["LIMIT_INTERCOURSE_EARLYWARNING"] = Limit.LIMIT_INTERCOURSE_EARLYWARNING;
             context["LIMIT_INTERCOURSE_EARLYWARNING_ADDNEW"] = Limit.LIMIT_INTERCOURSE_EARLYWARNING_ADDNEW;

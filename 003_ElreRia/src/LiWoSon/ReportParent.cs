@@ -1,4 +1,3 @@
-using Galbenia.Web.Ajax;
 using Galbenia.Web.Script;
 
 namespace LiWoSon
@@ -7,7 +6,7 @@ namespace LiWoSon
     /// 报表页面的基类：需要登录，页面数据放在Context中
     /// </summary>
     [NeedLogin]
-    public class ReportParent : Page
+    public abstract class ReportParent : Page
     {
     }
 }
