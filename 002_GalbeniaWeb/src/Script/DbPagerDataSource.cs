@@ -59,6 +59,8 @@ namespace Galbenia.Web.Script
             SummaryItemCollection items = new SummaryItemCollection();
             AddSummaryItems(items);
             result["summary"] = items.GetValues(QueryData);
+            // ExpandColumn may change QueryData (remove the columns it does not expand): the rows are taken before it
+            result["rows"] = QueryData.Copy();
             IPagerDataColumnExpand expand = this as IPagerDataColumnExpand;
             if (expand != null)
             {
@@ -66,7 +68,6 @@ namespace Galbenia.Web.Script
                 expand.ExpandColumn(info);
                 result["columns"] = info;
             }
-            result["rows"] = QueryData;
             return result;
         }
     }

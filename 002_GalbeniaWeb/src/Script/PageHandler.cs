@@ -17,6 +17,7 @@ namespace Galbenia.Web.Script
     /// 页面参数：查询字符串的各值，再合并查询字符串或表单中pageParams的JSON对象（InternalUtils.GetPageParams）。
     /// GET：调用Initialize()，返回Context的JSON；BinaryContent页面自己输出。
     /// POST：查询字符串method指定[WebMethod]方法，请求体是命名参数的JSON对象，返回方法结果的JSON。
+    /// GET带pager=名称：Initialize()后，以页面参数重新创建Context中该名称的分页数据源（构造函数接受参数字典），只返回它的数据。
     /// [NeedLogin]页面在Session["UserID"]为空时返回401；错误返回{"error":消息}。
     /// </summary>
     public class PageHandler : IHttpHandler, IRequiresSessionState
@@ -48,10 +49,12 @@ namespace Galbenia.Web.Script
                 }
                 object page = Activator.CreateInstance(type);
                 Page basePage = page as Page;
+                IHashObject pageParams = GetPageParams(context.Request, jser);
                 if (basePage != null)
                 {
-                    basePage.SetPageParams(GetPageParams(context.Request, jser));
+                    basePage.SetPageParams(pageParams);
                 }
+                string pagerName = context.Request.QueryString["pager"];
                 string methodName = context.Request.QueryString["method"];
                 object result;
                 if (context.Request.HttpMethod == "POST" && !string.IsNullOrEmpty(methodName))
@@ -65,7 +68,8 @@ namespace Galbenia.Web.Script
                     {
                         return;
                     }
-                    result = ToClient(basePage.Context);
+                    result = string.IsNullOrEmpty(pagerName) ? ToClient(basePage.Context)
+                        : ((DbPagerDataSource)Activator.CreateInstance(basePage.Context[pagerName].GetType(), pageParams)).ToClient();
                 }
                 else
                 {
@@ -104,7 +108,7 @@ namespace Galbenia.Web.Script
             HashObject result = new HashObject();
             foreach (string key in request.QueryString.AllKeys)
             {
-                if (key != null && key != "method" && key != "pageParams")
+                if (key != null && key != "method" && key != "pageParams" && key != "pager")
                 {
                     result[key] = request.QueryString[key];
                 }
