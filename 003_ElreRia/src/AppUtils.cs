@@ -2,7 +2,7 @@ using Galbenia.Web.Script;
 
 namespace ElreRia
 {
-    public static class AppUtils
+    public static partial class AppUtils
     {
         /// <summary>
         /// 打开当前账套数据库的DbHelper
