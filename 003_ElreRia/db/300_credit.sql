@@ -25,14 +25,14 @@ CREATE TABLE IF NOT EXISTS btypecredit (
     PRIMARY KEY (btypeid, stypeid)
 );
 
--- 操作员可管理的分支机构
+-- 操作员可管理的分支机构：未删除的全部分支机构
 CREATE OR REPLACE FUNCTION f_getmanstype(p_operatorid varchar)
 RETURNS TABLE(typeid varchar, usercode varchar, fullname varchar, sonnum int) AS $$
     SELECT s.typeid, s.usercode, s.fullname, s.sonnum FROM stype s WHERE s.deleted = 0;
 $$ LANGUAGE sql STABLE;
 
 -- 客户信用额度列表：每个客户一行，每个分支机构一列 NN_名称，最后是合计；colcount 为客户数
-CREATE OR REPLACE FUNCTION web_getbtypecredit(isfistquery int DEFAULT 0, stypeid varchar DEFAULT '',
+CREATE OR REPLACE FUNCTION web_getbtypecredit(stypeid varchar DEFAULT '',
     btypeid varchar DEFAULT '', pageno int DEFAULT 1, pagesize int DEFAULT 20, operatorid varchar DEFAULT '',
     INOUT colcount int DEFAULT NULL, isprintall int DEFAULT 0, OUT rs refcursor) AS $$
 DECLARE
