@@ -16,54 +16,28 @@ using Newtonsoft.Json.Linq;
 
 namespace Stubs.Print
 {
-    public class PrintServer
+    public class PrintServer : JsonListener
     {
-        readonly HttpListener listener = new HttpListener();
         readonly Dictionary<string, string> secrets;
         readonly Dictionary<string, string> tokens = new Dictionary<string, string>();
 
-        public PrintServer(int port, Dictionary<string, string> secrets)
+        public PrintServer(int port, Dictionary<string, string> secrets) : base(port)
         {
             this.secrets = secrets;
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
         }
 
-        public void Start()
-        {
-            listener.Start();
-            new Thread(() =>
-            {
-                while (listener.IsListening)
-                {
-                    HttpListenerContext ctx;
-                    try { ctx = listener.GetContext(); } catch (Exception) { return; }
-                    Serve(ctx);
-                }
-            }) { IsBackground = true }.Start();
-        }
-
-        public void Stop() { listener.Close(); }
-
-        void Serve(HttpListenerContext ctx)
+        protected override object Answer(HttpListenerRequest request)
         {
             object answer = null;
             try
             {
-                if (ctx.Request.HttpMethod == "POST" && ctx.Request.Url.AbsolutePath == "/Authenticate")
+                if (request.HttpMethod == "POST" && request.Url.AbsolutePath == "/Authenticate")
                 {
-                    JObject req;
-                    using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
-                        req = JObject.Parse(reader.ReadToEnd());
-                    answer = Authenticate(req);
+                    answer = Authenticate(JObject.Parse(ReadBody(request)));
                 }
             }
             catch (Exception ex) { answer = new { Success = false, Message = "请求错误: " + ex.Message }; }
-            var bytes = Encoding.UTF8.GetBytes(answer == null ? "" : JsonConvert.SerializeObject(answer));
-            ctx.Response.StatusCode = answer == null ? 404 : 200;
-            ctx.Response.ContentType = "application/json; charset=utf-8";
-            ctx.Response.ContentLength64 = bytes.Length;
-            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            ctx.Response.Close();
+            return answer;
         }
 
         object Authenticate(JObject req)

@@ -16,61 +16,36 @@ using Newtonsoft.Json.Linq;
 
 namespace Stubs.Sms
 {
-    public class SmsServer
+    public class SmsServer : JsonListener
     {
         class Template { public int TemplateId; public string Text; public int Type; public string Remark; public int Status; public DateTime CreateTime; }
         class Message { public int SmsId; public string NationCode; public string Mobile; public string SendContent; public string Kind; public DateTime SendTime; }
 
-        readonly HttpListener listener = new HttpListener();
         readonly Dictionary<string, string> keys;
         readonly Dictionary<int, Template> templates = new Dictionary<int, Template>();
         readonly List<Message> messages = new List<Message>();
         int lastTemplateId, lastSmsId;
 
-        public SmsServer(int port, Dictionary<string, string> keys)
+        public SmsServer(int port, Dictionary<string, string> keys) : base(port)
         {
             this.keys = keys;
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
         }
 
-        public void Start()
-        {
-            listener.Start();
-            new Thread(() =>
-            {
-                while (listener.IsListening)
-                {
-                    HttpListenerContext ctx;
-                    try { ctx = listener.GetContext(); } catch (Exception) { return; }
-                    Serve(ctx);
-                }
-            }) { IsBackground = true }.Start();
-        }
-
-        public void Stop() { listener.Close(); }
-
-        void Serve(HttpListenerContext ctx)
+        protected override object Answer(HttpListenerRequest request)
         {
             object answer;
             try
             {
-                var call = ctx.Request.Url.AbsolutePath;
+                var call = request.Url.AbsolutePath;
                 if (!call.StartsWith("/v1/smssvr/")) { answer = null; }
                 else
                 {
-                    JObject req;
-                    using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
-                        req = JObject.Parse(reader.ReadToEnd());
+                    JObject req = JObject.Parse(ReadBody(request));
                     answer = SignOk(req) ? Answer(call.Substring("/v1/smssvr/".Length), req) : Fail(1001, "签名错误");
                 }
             }
             catch (Exception ex) { answer = Fail(1000, "请求错误: " + ex.Message); }
-            var bytes = Encoding.UTF8.GetBytes(answer == null ? "" : JsonConvert.SerializeObject(answer));
-            ctx.Response.StatusCode = answer == null ? 404 : 200;
-            ctx.Response.ContentType = "application/json; charset=utf-8";
-            ctx.Response.ContentLength64 = bytes.Length;
-            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            ctx.Response.Close();
+            return answer;
         }
 
         bool SignOk(JObject req)

@@ -19,9 +19,8 @@ using Newtonsoft.Json.Linq;
 
 namespace Stubs.Wms
 {
-    public class WmsServer
+    public class WmsServer : JsonListener
     {
-        readonly HttpListener listener = new HttpListener();
         readonly string appKey, appSecret, signKey;
         readonly Dictionary<string, string> accounts = new Dictionary<string, string>(); // "company/user" -> password
         readonly HashSet<string> authCodes = new HashSet<string>();
@@ -34,11 +33,10 @@ namespace Stubs.Wms
         public int ExpiresIn = 86400;
         public readonly string Url;
 
-        public WmsServer(int port, string appKey, string appSecret, string signKey)
+        public WmsServer(int port, string appKey, string appSecret, string signKey) : base(port)
         {
             this.appKey = appKey; this.appSecret = appSecret; this.signKey = signKey;
             Url = "http://127.0.0.1:" + port + "/";
-            listener.Prefixes.Add(Url);
             foreach (var name in "ptypes btypes employees stocks goodsstocks inbills outbills tasks accounts subjects salebill salebackbill expensebill gatheringbill".Split(' '))
                 Lists[name] = new List<JObject>();
         }
@@ -75,36 +73,19 @@ namespace Stubs.Wms
             return Lists[list].FirstOrDefault(o => (string)o[key] == value);
         }
 
-        public void Start()
-        {
-            listener.Start();
-            new Thread(() =>
-            {
-                while (listener.IsListening)
-                {
-                    HttpListenerContext ctx;
-                    try { ctx = listener.GetContext(); } catch (Exception) { return; }
-                    Serve(ctx);
-                }
-            }) { IsBackground = true }.Start();
-        }
-
-        public void Stop() { listener.Close(); }
-
-        void Serve(HttpListenerContext ctx)
+        protected override object Answer(HttpListenerRequest request)
         {
             JObject answer;
             try
             {
-                string body;
-                using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8)) body = reader.ReadToEnd();
+                string body = ReadBody(request);
                 var form = new SortedDictionary<string, string>();
                 foreach (var pair in body.Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     int eq = pair.IndexOf('=');
                     form[pair.Substring(0, eq)] = WebUtility.UrlDecode(pair.Substring(eq + 1));
                 }
-                switch (ctx.Request.Url.AbsolutePath)
+                switch (request.Url.AbsolutePath)
                 {
                     case "/login": answer = Login(form); break;
                     case "/token": answer = Token(form); break;
@@ -113,11 +94,7 @@ namespace Stubs.Wms
                 }
             }
             catch (Exception ex) { answer = Fail("请求错误: " + ex.Message); }
-            var bytes = Encoding.UTF8.GetBytes(answer.ToString(Formatting.None));
-            ctx.Response.ContentType = "application/json; charset=utf-8";
-            ctx.Response.ContentLength64 = bytes.Length;
-            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            ctx.Response.Close();
+            return answer;
         }
 
         JObject Login(SortedDictionary<string, string> form)

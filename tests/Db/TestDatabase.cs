@@ -4,6 +4,10 @@ using System.Diagnostics;
 using System.IO;
 using Galbenia.Web.Script;
 using Npgsql;
+using Xunit;
+
+// The test classes share one database: they run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Enterprise.Tests
 {
