@@ -6,12 +6,10 @@
 // {"Success":false,"Message":...}. Issued tokens are kept in memory.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace Stubs.Print

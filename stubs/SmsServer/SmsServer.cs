@@ -5,13 +5,11 @@
 // any other Code is a refusal. Templates are not reviewed: a template is approved (Status 1) when it is made.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace Stubs.Sms

@@ -8,7 +8,6 @@
 // accounts and token expiry through the public members.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Security.Cryptography;
