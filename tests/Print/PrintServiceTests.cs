@@ -99,6 +99,7 @@ namespace Enterprise.Tests
             Assert.Equal("demo", (string)config["AppPublicKey"]);
             Assert.Equal("演示公司", (string)config["PrintCompanyName"]);
             Assert.Equal("PRINTOP", (string)config["Operator"]);
+            Assert.Null((string)config["AppSecretKey"]);
         }
 
         class NoResultHandler : IPrinterWebHandler

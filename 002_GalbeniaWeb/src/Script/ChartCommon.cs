@@ -12,6 +12,7 @@ namespace Galbenia.Web.Script
 {
     static class ChartCommon
     {
+        [ThreadStatic]
         private static Random rand;
         private readonly static string[] WebColors = new string[]{
                                                                               "#EB262C", "#8EDB47","#3B9BD7",

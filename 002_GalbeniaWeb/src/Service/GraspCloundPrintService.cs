@@ -191,8 +191,10 @@ namespace Galbenia.Web.Service
                     ((ResultMessage)resData).Error("未实现打印配置接口!");
                     return resData;
                 }
-                // A null configuration becomes an empty config object rather than an error.
+                // A null configuration becomes an empty config object rather than an error. The
+                // secret key stays on the server.
                 GraspCloundPrintConfig gcpConfig = printConfigHandler.GraspCloundConfig() ?? new GraspCloundPrintConfig();
+                gcpConfig.AppSecretKey = null;
                 resData.Data = gcpConfig;
 
                 return resData;

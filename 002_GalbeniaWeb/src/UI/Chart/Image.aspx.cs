@@ -299,6 +299,7 @@ namespace Galbenia.Web.UI.Chart
 
             var stream = new MemoryStream();
             bmp.Save(stream, imageFormat);
+            bmp.Dispose();
             stream.WriteTo(outputStream);
             return masterPanel;
         }
