@@ -283,7 +283,11 @@ namespace ElreRia
                             {
                                 // 根据返回值得到价格和分摊之后，到 details 中
                                 //[i]这个是“每种商品”：计算出了每种商品的成本价，单价和总计
-                                details[i]["price"] = AppUtils.Round(Convert.ToDecimal(prices[0]["costprice"]), DigitConfig.GetRountDigit(DigitType.Price));
+                                // A DBNull cost is priced at zero, as in the overloads below.
+                                if (Convert.IsDBNull(prices[0]["costprice"]))
+                                    details[i]["price"] = 0;
+                                else
+                                    details[i]["price"] = AppUtils.Round(Convert.ToDecimal(prices[0]["costprice"]), DigitConfig.GetRountDigit(DigitType.Price));
 
                                 // The total uses the already rounded price. For example, with two
                                 // price digits, a cost of 3.14159 becomes 3.14, and 3 units give a

@@ -949,7 +949,7 @@ namespace ElreRia
         }
         public static bool LIMIT_OM_QuestionReply
         {
-            get { return GetValue(OperatorLimit.LIMIT_OMBILL_QUERY); }
+            get { return GetValue(OperatorLimit.LIMIT_OM_QuestionReply); }
         }
         public static bool LIMIT_OMBILL_QUERY_PRINT
         {

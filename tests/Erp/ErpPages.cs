@@ -16,7 +16,8 @@ namespace Enterprise.Tests.Erp
         {
             Context["flags"] = new[] { Limit.LIMIT_NULL, Limit.BBS_RIGHT_READ, Limit.BBS_RIGHT_WRITE,
                 Limit.CheckLimit(OperatorLimit.LIMIT_WX_GETBACK_BILL_VCHPASS), Limit.LIMIT_CONTANTSOT_CREDITBATCHINEXPORT,
-                Limit.GetValue(1), Limit.GetValue(1904) };
+                Limit.GetValue(1), Limit.GetValue(1905),
+                Limit.LIMIT_OMBILL_QUERY, Limit.LIMIT_OM_QuestionReply };
             Context["length"] = Limit.LimitString.Length;
         }
 

@@ -35,12 +35,17 @@ namespace Enterprise.Tests
         {
             SiteClient client = site.NewClient();
             client.SignIn("00001");
-            Assert.Equal(new[] { false, true, true, true, true, true, false }, Flags(client));
+            Assert.Equal(new[] { false, true, true, true, true, true, false, true, true }, Flags(client));
 
             // flag n is character n-1: the first and the last member are granted, their neighbours not
             ErpData.SetOperator("E1LIM", "1" + new string('0', 1901) + "1");
             client.SignIn("E1LIM");
-            Assert.Equal(new[] { false, true, false, false, true, true, false }, Flags(client));
+            Assert.Equal(new[] { false, true, false, false, true, true, false, false, false }, Flags(client));
+
+            // the customer message query right does not grant the question reply right
+            ErpData.SetOperator("E1OM", new string('0', 1731) + "1");
+            client.SignIn("E1OM");
+            Assert.Equal(new[] { true, false }, Flags(client).Skip(7));
 
             ErpData.SetOperator("E1GONE", "1");
             client.SignIn("E1GONE");

@@ -481,10 +481,6 @@ namespace ElreRia.QP
                 retValue["afullname"] = null;
             }
 
-            // afullname is reassigned after the null check, so it always takes iho["atype"], even
-            // when atypeid is empty.
-            retValue["afullname"] = iho["atype"];
-
             retValue["waybillcode"] = iho["waybillcode"];
             retValue["goodsnumber"] = iho["goodsnumber"];
             retValue["packway"] = iho["packway"];
@@ -1005,9 +1001,6 @@ namespace ElreRia.QP
                 if (tmpRetValue.Count == 1)
                 {
                     tmpRetValue[0]["usercode"] = tmpRetValue[0]["fullname"];
-                    // The total is taken from the first row of the broad LIKE match, which may not
-                    // be the exact-match row being returned.
-                    tmpRetValue[0]["total"] = retValue[0]["total"];
                     return tmpRetValue[0];
                 }
                 else

@@ -311,8 +311,9 @@ namespace ElreRia.Vch
             }
         }
         /// <summary>
-        /// Only product lines and warehouses are checked here. CheckBuyOrSaleMinDiscount then
-        /// checks the minimum discount.
+        /// Product lines, warehouses and employees are checked here; a missing warehouse or
+        /// employee list is left out, as the save does. CheckBuyOrSaleMinDiscount then checks the
+        /// minimum discount.
         /// </summary>
         protected override void CheckDetails()
         {
@@ -320,7 +321,10 @@ namespace ElreRia.Vch
             {
                 utils.CheckDetailsPType(detail);
             }
-            CheckKConfigDetail();
+            if (bill.DetailSk != null)
+                CheckKConfigDetail();
+            if (bill.DetailsEmployee != null)
+                CheckDetailsEConfig();
             CheckBuyOrSaleMinDiscount();
         }
         /// <summary>

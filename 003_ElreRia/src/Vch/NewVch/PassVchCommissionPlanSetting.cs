@@ -32,8 +32,8 @@ namespace ElreRia.Vch.NewVch
 
         #region 主方法
         /// <summary>
-        /// InitData runs before PassNormalBill because the save path reads bill and paramBase, and
-        /// those are only set here.
+        /// InitData runs before PassNormalBill because the save path reads bill, which is only set
+        /// there; paramBase is built on the save's own helper.
         /// </summary>
         public IHashObjectList Pass(IHashObject hashBill)
         {
@@ -62,7 +62,6 @@ namespace ElreRia.Vch.NewVch
 
             // The handler is always the current user, whatever value the client sent.
             bill.checke = UserInfo.UserID; //单据经手人默认为当前操作用户ID
-            paramBase = new ParamBase(dbHelper);
         }
         #endregion 组织数据
 
@@ -73,6 +72,7 @@ namespace ElreRia.Vch.NewVch
             // detail inserts shares this one connection and transaction.
             using (dbHelper = AppUtils.CreateDbHelper())
             {
+                paramBase = new ParamBase(dbHelper);
                 // The bill type has to be set before NewPassVchHelper is built on this bill.
                 bill.billType = BillType.COMMISSIONPLANSETTING;
                 utils = new NewPassVchHelper(dbHelper, bill);
@@ -102,9 +102,9 @@ namespace ElreRia.Vch.NewVch
                 }
                 catch (Exception ex)
                 {
-                    // An exception with an inner exception is handled as a PassVch_CheckException.
-                    // Its Result is returned to the caller instead of being rethrown.
-                    if (ex.InnerException != null)
+                    // A PassVch_CheckException with an inner exception is handled here. Its Result
+                    // is returned to the caller instead of being rethrown.
+                    if (ex.InnerException != null && ex is PassVch_CheckException)
                     {
                         IHashObject resut = ((PassVch_CheckException)ex).Result;
                         // An "auditingconfirm" result still commits the writes made so far. Every
@@ -127,8 +127,8 @@ namespace ElreRia.Vch.NewVch
                     }
                     else
                     {
-                        // Any exception without an inner exception rolls back and propagates to
-                        // the caller unchanged.
+                        // Any other exception rolls back and propagates to the caller
+                        // unchanged.
                         if (dbHelper.HasBegunTransaction)
                             dbHelper.RollbackTransaction();//回滚事务!
                         throw;

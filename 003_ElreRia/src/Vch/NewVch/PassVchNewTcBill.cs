@@ -68,7 +68,6 @@ namespace ElreRia.Vch.NewVch
 
             // The handler is always the current user, whatever value the client sent.
             bill.checke = UserInfo.UserID; //单据经手人默认为当前操作用户ID
-            paramBase = new ParamBase(dbHelper);
         }
         #endregion 组织数据
 
@@ -77,10 +76,10 @@ namespace ElreRia.Vch.NewVch
         {
             using (dbHelper = AppUtils.CreateDbHelper())
             {
-                // Unlike the plan setting save, the helper here is created before billType is
-                // assigned.
-                utils = new NewPassVchHelper(dbHelper, bill);
+                paramBase = new ParamBase(dbHelper);
+                // The bill type has to be set before NewPassVchHelper is built on this bill.
                 bill.billType = BillType.TC_RULE_VCHTYPE;
+                utils = new NewPassVchHelper(dbHelper, bill);
 
                 dbHelper.BeginTransaction();
                 try
@@ -103,10 +102,10 @@ namespace ElreRia.Vch.NewVch
                 }
                 catch (Exception ex)
                 {
-                    // An exception with an inner exception is handled as a PassVch_CheckException.
-                    // An "auditingconfirm" result commits and any other result rolls back; either
+                    // A PassVch_CheckException with an inner exception is handled here. An
+                    // "auditingconfirm" result commits and any other result rolls back; either
                     // way the result is returned.
-                    if (ex.InnerException != null)
+                    if (ex.InnerException != null && ex is PassVch_CheckException)
                     {
                         IHashObject resut = ((PassVch_CheckException)ex).Result;
                         if ((string)resut["type"] == "auditingconfirm")
@@ -127,7 +126,7 @@ namespace ElreRia.Vch.NewVch
                     }
                     else
                     {
-                        // Exceptions without an inner exception roll back and are rethrown.
+                        // Any other exception rolls back and is rethrown.
                         if (dbHelper.HasBegunTransaction)
                             dbHelper.RollbackTransaction();//回滚事务!
                         throw;
