@@ -28,7 +28,7 @@ namespace smsSendLib
             var obj = new { Appid= appId, Sign = smsSendLib.AppUtils.EncryptMd5(appId+appKey+time+nonce), Timestamp= time, Nonce= nonce };
 
             string jsonData = JsonConvert.SerializeObject(obj); //序列化数据
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.SystemDefault;
             HttpWebRequest wr = (HttpWebRequest)HttpWebRequest.Create(url);
 
             wr.Method = "POST";
@@ -71,7 +71,7 @@ namespace smsSendLib
             var obj = new { Appid = appId, Sign = smsSendLib.AppUtils.EncryptMd5(appId + appKey + time + nonce), Timestamp = time, Nonce = nonce, NationCode = nationCode, Mobile = mobile, SendContent = sendContent };
 
             string jsonData = JsonConvert.SerializeObject(obj); //序列化数据
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.SystemDefault;
             HttpWebRequest wr = (HttpWebRequest)HttpWebRequest.Create(url);
 
             wr.Method = "POST";
@@ -120,7 +120,7 @@ namespace smsSendLib
 
             string jsonData = JsonConvert.SerializeObject(obj); //序列化数据
 
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.SystemDefault;
             HttpWebRequest wr = (HttpWebRequest)HttpWebRequest.Create(url);
 
             wr.Method = "POST";
@@ -164,7 +164,7 @@ namespace smsSendLib
             var obj = new { Appid = appId, Sign = smsSendLib.AppUtils.EncryptMd5(appId + appKey + time + nonce), Timestamp = time, Nonce = nonce, NationCode = nationCode, Mobile = mobile, SendContent = sendContent };
 
             string jsonData = JsonConvert.SerializeObject(obj); //序列化数据
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.SystemDefault;
             HttpWebRequest wr = (HttpWebRequest)HttpWebRequest.Create(url);
 
             wr.Method = "POST";
@@ -207,7 +207,7 @@ namespace smsSendLib
 
             string jsonData = JsonConvert.SerializeObject(obj); //序列化数据
 
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.SystemDefault;
             HttpWebRequest wr = (HttpWebRequest)HttpWebRequest.Create(url);
 
             wr.Method = "POST";
@@ -250,7 +250,7 @@ namespace smsSendLib
 
             string jsonData = JsonConvert.SerializeObject(obj); //序列化数据
 
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.SystemDefault;
             HttpWebRequest wr = (HttpWebRequest)HttpWebRequest.Create(url);
 
             wr.Method = "POST";
@@ -293,7 +293,7 @@ namespace smsSendLib
 
             string jsonData = JsonConvert.SerializeObject(obj); //序列化数据
 
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.SystemDefault;
             HttpWebRequest wr = (HttpWebRequest)HttpWebRequest.Create(url);
 
             wr.Method = "POST";
@@ -336,7 +336,7 @@ namespace smsSendLib
 
             string jsonData = JsonConvert.SerializeObject(obj); //序列化数据
 
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.SystemDefault;
             HttpWebRequest wr = (HttpWebRequest)HttpWebRequest.Create(url);
 
             wr.Method = "POST";
@@ -379,7 +379,7 @@ namespace smsSendLib
 
             string jsonData = JsonConvert.SerializeObject(obj); //序列化数据
 
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.SystemDefault;
             HttpWebRequest wr = (HttpWebRequest)HttpWebRequest.Create(url);
 
             wr.Method = "POST";
@@ -422,7 +422,7 @@ namespace smsSendLib
 
             string jsonData = JsonConvert.SerializeObject(obj); //序列化数据
 
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.SystemDefault;
             HttpWebRequest wr = (HttpWebRequest)HttpWebRequest.Create(url);
 
             wr.Method = "POST";

@@ -39,6 +39,8 @@ namespace Enterprise.Tests
         {
             Assert.Equal(AppId, (string)Ok(smsSend.checkAccountInfo(AppId, AppKey))["Appid"]);
             Assert.NotEqual(0, (int)JObject.Parse(smsSend.checkAccountInfo(AppId, "wrongkey"))["Code"]);
+            // the process keeps the system's TLS versions, not TLS 1.0 alone
+            Assert.Equal(System.Net.SecurityProtocolType.SystemDefault, System.Net.ServicePointManager.SecurityProtocol);
         }
 
         [Fact]
