@@ -17,6 +17,7 @@ namespace WmsTransfer
         /// <summary>
         /// 用于函数的返回结果
         /// </summary>
+        [field: ThreadStatic]
         public static IHashObject FuncResult { get; set; }
         #region 单据基础信息同步
 
@@ -34,8 +35,8 @@ namespace WmsTransfer
             param["UserId"] = UserId;//erp用户名
             param["Password"] = Password;
 
-            // FuncResult is one static field that every call overwrites, including calls from the
-            // background upload. It should be read right after the call that set it.
+            // FuncResult is kept per thread, so a background upload does not overwrite it. It
+            // should be read right after the call that set it.
             FuncResult = WmsAPI.Request(param, MethodName.Bind, db);
 
             IHashObject result = new HashObject();
@@ -1104,7 +1105,7 @@ namespace WmsTransfer
                         orderidsstr += item.GetValue<string>("billnumberid") + ",";
                 }
 
-                foreach (var item in orderlist)
+                foreach (var item in selectedData.Where(o => o.GetValue<int>("billtype") == (int)BillType.ProductOrder_Out))
                 {
                     IHashObject currobj = item;
                     if (!orderidsstr.Contains("," + currobj.GetValue<string>("billnumberid") + ","))
@@ -1354,16 +1355,16 @@ namespace WmsTransfer
         internal static void UpdateBillDetail(DbHelper db, string billtable, decimal qty, int billnumberid, int detailid)
         {
             string sql = string.Format(@"
-UPDATE dbo.{0} SET qty = dbo.F_RoundQty({1}),
-mqty = dbo.F_RoundQty(qty * MUnitRate),
+UPDATE dbo.{0} SET qty = dbo.F_RoundQty({1}) WHERE billNumberID = {2} AND Id = {3};
+UPDATE dbo.{0} SET mqty = dbo.F_RoundQty(qty * MUnitRate),
 total = dbo.F_RoundTotal(qty * discountprice),
 taxtotal = dbo.F_RoundTotal(qty * taxprice),
 saletotal = dbo.F_RoundTotal(qty * price),
 nsaletotal = dbo.F_RoundTotal(qty * nsaleprice),
 ntotal = dbo.F_RoundTotal(qty * ndiscountprice),
 ntaxtotal = dbo.F_RoundTotal(qty * ntaxprice),
-taxmoney = dbo.F_RoundTotal(taxtotal - total),
-ntaxmoney = dbo.F_RoundTotal(ntaxtotal - ntotal) 
+taxmoney = dbo.F_RoundTotal(dbo.F_RoundTotal(qty * taxprice) - dbo.F_RoundTotal(qty * discountprice)),
+ntaxmoney = dbo.F_RoundTotal(dbo.F_RoundTotal(qty * ntaxprice) - dbo.F_RoundTotal(qty * ndiscountprice)) 
 WHERE billNumberID = {2} AND Id = {3}", billtable, qty, billnumberid, detailid);
             db.ExecuteNonQuerySQL(sql);
         }

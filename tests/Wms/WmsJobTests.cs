@@ -103,6 +103,12 @@ namespace Enterprise.Tests
                 var sku = WmsUtils.GetPtypeSKUInfo(db, new HashObject { ["type"] = 2 }).Single(p => p.GetValue<ulong>("ptypeid") == ptype);
                 Assert.Equal(erpPtype, sku.GetValue<string>("erp_typeid"));
                 Assert.Equal("ERP商品", sku.GetValue<string>("erp_fullname"));
+
+                // a product without SKUs is linked with an empty skuid
+                ulong plain = wms.Hold("ptypes", new JObject { ["fullname"] = "无规格商品", ["skus"] = new JArray() });
+                WmsUtils.SavePtype(db, new List<IHashObject> { new HashObject { ["ptypeid"] = plain.ToString(), ["skuid"] = "", ["erp_typeid"] = erpPtype } });
+                var single = WmsUtils.GetPtypeSKUInfo(db, new HashObject { ["type"] = 2 }).Single(p => p.GetValue<ulong>("ptypeid") == plain);
+                Assert.Equal(erpPtype, single.GetValue<string>("erp_typeid"));
             }
         }
 
@@ -230,7 +236,9 @@ namespace Enterprise.Tests
 
                 var tasks = new HashObjectList();
                 tasks.AddRange(synced.GetValue<IHashObjectList>("tasklist").Where(t => t.GetValue<string>("taskid") == first.ToString()));
+                grid.Add(new HashObject { ["billnumberid"] = -1, ["billtype"] = (int)BillType.ProductOrder_Out, ["billcode"] = "未发货单", ["wmsclstate"] = 0 });
                 var drafts = WmsUtils.CreateErpBill(db, grid, tasks);
+                Assert.Contains(drafts, d => d.GetValue<string>("msg") == "【未发货单】对应的线上单据未完成，不能生成草稿！");
                 Assert.Contains(drafts, d => d.GetValue<string>("msg") == "任务" + first + "生成草稿成功");
                 Assert.Contains(drafts, d => d.GetValue<string>("msg").StartsWith("【DJ-") && d.GetValue<string>("msg").EndsWith("】生成草稿成功"));
                 Assert.Equal(8m, WmsStandIn.Sql("SELECT totalmoney FROM billindex WHERE wmstaskid = @t", "@t", first.ToString()));

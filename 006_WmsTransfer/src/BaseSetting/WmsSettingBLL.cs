@@ -278,9 +278,7 @@ namespace WmsTransfer.BaseSetting
                                     {
                                         if (shtype == 1 || shtype == 2)
                                         {
-                                            // This branch reads "erp_ptypeid" from the saved row,
-                                            // while the SKU branch reads "erp_typeid".
-                                            hobjchild["erp_typeid"] = hsave.GetValue<string>("erp_ptypeid", "");
+                                            hobjchild["erp_typeid"] = hsave.GetValue<string>("erp_typeid", "");
                                             hobjchild["erp_usercode"] = hsave.GetValue<string>("erp_usercode", "");
                                             hobjchild["erp_fullname"] = hsave.GetValue<string>("erp_fullname", "");
                                             hobjchild["erp_standard"] = hsave.GetValue<string>("erp_standard", "");

@@ -150,9 +150,8 @@ namespace WmsTransfer.Bill
                         catch (Exception ex)
                         {
                             // This catch handles failures in the header insert or in reading
-                            // header fields. It logs and rolls back but does not add to
-                            // errorCount, so in that case sumCount can end up larger than
-                            // successCount plus errorCount.
+                            // header fields. It logs, rolls back and adds to errorCount.
+                            errorCount++;
                             errorMsg.AppendFormat("{0};", bill.GetValue<string>("number", ""));
                             AppUtils.Log(string.Format("单据编号:{0}下载失败，失败原因:{1};", bill.GetValue<string>("number", ""), ex.Message), "");
                             billHelper.RollbackTransaction();
@@ -411,8 +410,7 @@ namespace WmsTransfer.Bill
                 foreach (IHashObject bill in BillIdList)
                 {
                     _billNumberid = bill.GetValue<string>("a");
-                   // For an unknown billType, resultMes keeps the result of the previous id, or an
-                   // empty object for the first id, and that result is added to msg again.
+                   // An unknown billType gives an error result for every id.
                    switch (billType)
                     {
                         case ((int)BillType.OutSaleBill):
@@ -426,6 +424,11 @@ namespace WmsTransfer.Bill
                             break;
                         case ((int)BillType.GatherMoneyBill):
                             resultMes = CreateGatherBill(ConnectionString, _billNumberid, par);
+                            break;
+                        default:
+                            resultMes = new HashObject();
+                            resultMes["type"] = "error";
+                            resultMes["msg"] = "未知的单据类型：" + billType;
                             break;
                     }
                    if (resultMes.GetValue<string>("type") == "error")
