@@ -255,7 +255,10 @@ namespace ElreRia.ConfigGuide
             }
             else
             {
-                ShowMessage("配置完成...");
+                if (e.Error != null)
+                    MessageBox.Show("配置失败 " + e.Error.Message);
+                else
+                    ShowMessage("配置完成...");
                 this.marquee1.Stop();
                 Application.Exit();
             }
@@ -356,17 +359,18 @@ namespace ElreRia.ConfigGuide
                 if (!string.IsNullOrEmpty(output))
                     Console.WriteLine(output);
                 bool result = process.ExitCode == 1;
+                process.Dispose();
                 if (!result)
                 {
                     erroMessage += "2、虚拟目录未设置成功\r";
-                    ShowMessage(erroMessage);
+                    this.Invoke(new Action<string>(ShowMessage), erroMessage);
                 }
                 return result;
             }
             catch (Exception)
             {
                 erroMessage += "2、虚拟目录未设置成功\r";
-                ShowMessage(erroMessage);
+                this.Invoke(new Action<string>(ShowMessage), erroMessage);
                 return false;
             }
           
@@ -390,6 +394,7 @@ namespace ElreRia.ConfigGuide
                 if (!string.IsNullOrEmpty(output))
                     Console.WriteLine(output);
                 bool result = process.ExitCode == 1;
+                process.Dispose();
                 return result;
             }
             catch (Exception)
@@ -407,7 +412,7 @@ namespace ElreRia.ConfigGuide
 
             string tempPath = sysDirectory.Substring(0, sysDirectory.LastIndexOf('\\')) + @"\Temp";
 
-            AddFileSecurity(tempPath, "Everyone", FileSystemRights.FullControl, AccessControlType.Allow);
+            AddFileSecurity(tempPath, "Everyone", FileSystemRights.Modify, AccessControlType.Allow);
             #endregion
 
             var os = Environment.OSVersion;
@@ -469,7 +474,7 @@ namespace ElreRia.ConfigGuide
         {
             if (!Directory.Exists(fileName)) return false;
             DirectorySecurity dSecurity = Directory.GetAccessControl(fileName);
-            FileSystemAccessRule rule = new FileSystemAccessRule(account, rights, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, PropagationFlags.None, controlType);
+            FileSystemAccessRule rule = new FileSystemAccessRule(account, rights, InheritanceFlags.None, PropagationFlags.None, controlType);
             dSecurity.AddAccessRule(rule);
             Directory.SetAccessControl(fileName, dSecurity);
             return true;
@@ -489,6 +494,7 @@ namespace ElreRia.ConfigGuide
             if (server.Status.Equals(ServiceControllerStatus.Stopped) ||
                         server.Status.Equals(ServiceControllerStatus.StopPending))
             {
+                server.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(30));
                 server.Start();
                 return true;
             }
@@ -535,8 +541,8 @@ namespace ElreRia.ConfigGuide
                 process.StartInfo.FileName = batPath;
                 process.StartInfo.UseShellExecute = false;
                 process.StartInfo.RedirectStandardInput = true;
-                process.StartInfo.RedirectStandardOutput = true;
-                process.StartInfo.RedirectStandardError = true;
+                process.StartInfo.RedirectStandardOutput = false;
+                process.StartInfo.RedirectStandardError = false;
                 process.StartInfo.CreateNoWindow = true;
                 process.Start();
                 process.WaitForExit();

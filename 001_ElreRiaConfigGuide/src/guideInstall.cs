@@ -90,7 +90,8 @@ namespace ElreRia.ConfigGuide
             //安装虚拟目录
             this.InstallInfo.locationStatus = InstallVritualDirectory();
 
-            ModifyEditionType();
+            if (!ModifyEditionType())
+                this.InstallInfo.databaseErrorMessage += "设置版本失败！";
         }
 
         private bool RegisterDog()
@@ -356,7 +357,7 @@ namespace ElreRia.ConfigGuide
                 DatabaseCollection databaseCollection = srv.Databases;
                 for (int i = 0; i < databaseCollection.Count; i++)
                 {
-                    if (databaseCollection[i].Name == this.InstallInfo.databaseName)
+                    if (string.Equals(databaseCollection[i].Name, this.InstallInfo.databaseName, StringComparison.OrdinalIgnoreCase))
                     {
                         return true;
                     }

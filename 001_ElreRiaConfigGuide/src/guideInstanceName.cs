@@ -66,6 +66,7 @@ namespace ElreRia.ConfigGuide
                 // This must be stored before the existence check, because that check reads the
                 // name from InstallInfo.
                 this.InstallInfo.databaseName = db;
+                this.InstallInfo.databaseErrorMessage = null;
 
                 string appLocation = Utilities.GetApplicationFolder();
                 string dbPath = Path.Combine(appLocation, @"SysTools\A8_Data.bak");
@@ -80,7 +81,7 @@ namespace ElreRia.ConfigGuide
 
                 if (CheckDataBaseIsExit())
                 {
-                    Utilities.ShowAlert("数据库中已存在此数据库，请修改数据库名称后重试！");
+                    Utilities.ShowAlert(this.InstallInfo.databaseErrorMessage ?? "数据库中已存在此数据库，请修改数据库名称后重试！");
                     return false;
                 }
             }
@@ -89,9 +90,9 @@ namespace ElreRia.ConfigGuide
         }
 
         /// <summary>
-        /// The name comparison is ordinal and case-sensitive, so "a8_data" does not match
-        /// "A8_Data". Any connection or enumeration error also counts as existing, so an
-        /// unreachable server blocks the page.
+        /// The name comparison ignores case, as SQL Server does, so "a8_data" matches "A8_Data".
+        /// Any connection or enumeration error also counts as existing, so an unreachable server
+        /// blocks the page; its message is kept for the alert.
         /// </summary>
         private bool CheckDataBaseIsExit()
         {
@@ -103,15 +104,15 @@ namespace ElreRia.ConfigGuide
                 DatabaseCollection databaseCollection = srv.Databases;
                 for (int i = 0; i < databaseCollection.Count; i++)
                 {
-                    if (databaseCollection[i].Name == this.InstallInfo.databaseName)
+                    if (string.Equals(databaseCollection[i].Name, this.InstallInfo.databaseName, StringComparison.OrdinalIgnoreCase))
                     {
                         return true;
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                this.InstallInfo.databaseErrorMessage = "数据库中已存在此数据库，请修改数据库名称后重试！";
+                this.InstallInfo.databaseErrorMessage = ex.Message;
                 return true;
             }
             return false;

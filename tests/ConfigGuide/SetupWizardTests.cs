@@ -85,6 +85,7 @@ namespace Enterprise.Tests
         public void NamePageRefusesTakenName()
         {
             Assert.False(Execute(NamePage(Server(), "A8_Data")));
+            Assert.False(Execute(NamePage(Server(), "a8_data")));   // SQL Server's names ignore case
         }
 
         [Fact]
