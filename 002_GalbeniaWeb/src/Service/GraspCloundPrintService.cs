@@ -28,7 +28,7 @@ namespace Galbenia.Web.Service
             IPrinterWebHandler printConfigHandler = CloundPrinter.PrinterWebHandler;
             if (printConfigHandler == null)
             {
-                ((ResultMessage)resData).Error("未实现打印配置接口");
+                resData.Error("未实现打印配置接口");
                 return resData;
             }
             try
@@ -51,7 +51,7 @@ namespace Galbenia.Web.Service
                         HasAppSecretKey = !string.IsNullOrWhiteSpace(gcpConfig.AppSecretKey)
                     });
                     Log.Error($"未实现云打印服务器相关参数配置,参数：{gcpConfig_json}");
-                    ((ResultMessage)resData).Error("未实现云打印服务器相关参数配置");
+                    resData.Error("未实现云打印服务器相关参数配置");
                     return resData;
                 }
                 byte[] nonceBytes = new byte[4];
@@ -83,24 +83,24 @@ namespace Galbenia.Web.Service
                 // as the same failure.
                 if (!response.Success)
                 {
-                    ((ResultMessage)resData).Error("获取Token时失败");
+                    resData.Error("获取Token时失败");
                     return resData;
                 }
 
                 string token = (response.Result ?? new GraspCloundResponse_Token()).Data;
                 if (string.IsNullOrWhiteSpace(token))
                 {
-                    ((ResultMessage)resData).Error("获取Token时失败");
+                    resData.Error("获取Token时失败");
                     return resData;
                 }
-                ((ResultMessage)resData).Success();
+                resData.Success();
                 resData.Data = token;
                 return resData;
             }
             catch (Exception exce)
             {
                 Log.Error(exce);
-                ((ResultMessage)resData).Error(exce);
+                resData.Error(exce);
                 return resData;
             }
         }
@@ -146,8 +146,8 @@ namespace Galbenia.Web.Service
                 IPrinterWebHandler printConfigHandler = CloundPrinter.PrinterWebHandler;
                 if (printConfigHandler == null)
                 {
-                    ((ResultMessage)resData).Error("未实现打印配置接口!");
-                    return (ResultMessageData)resData;
+                    resData.Error("未实现打印配置接口!");
+                    return resData;
                 }
                 IHashObject homePrintConfig = new HashObject();
                 homePrintConfig["EnabledCloundPrint"] = enable;
@@ -155,12 +155,12 @@ namespace Galbenia.Web.Service
                 if (id == null)
                 {
                     id = new ResultMessageData();
-                    ((ResultMessage)id).Error("启用/关闭云打印配置失败");
+                    id.Error("启用/关闭云打印配置失败");
                     return id;
                 }
                 // Per the doc comment, enable is 1 to turn cloud printing on and -1 to turn it
                 // off. On success the returned Data is replaced with that value.
-                if (((ResultMessage)id).IsSuccess())
+                if (id.IsSuccess())
                 {
                     id.Data = enable;
                 }
@@ -170,7 +170,7 @@ namespace Galbenia.Web.Service
             {
                 ResultMessageData resData = new ResultMessageData();
                 Log.Error(e);
-                ((ResultMessage)resData).Error(e);
+                resData.Error(e);
                 return resData;
             }
         }
@@ -188,7 +188,7 @@ namespace Galbenia.Web.Service
                 IPrinterWebHandler printConfigHandler = CloundPrinter.PrinterWebHandler;
                 if (printConfigHandler == null)
                 {
-                    ((ResultMessage)resData).Error("未实现打印配置接口!");
+                    resData.Error("未实现打印配置接口!");
                     return resData;
                 }
                 // A null configuration becomes an empty config object rather than an error. The
@@ -203,7 +203,7 @@ namespace Galbenia.Web.Service
             {
                 ResultMessageData resData = new ResultMessageData();
                 Log.Error(e);
-                ((ResultMessage)resData).Error(e);
+                resData.Error(e);
                 return resData;
             }
         }
@@ -221,7 +221,7 @@ namespace Galbenia.Web.Service
                 IPrinterWebHandler printConfigHandler = CloundPrinter.PrinterWebHandler;
                 if (printConfigHandler == null)
                 {
-                    ((ResultMessage)resData).Error("未实现打印配置接口!");
+                    resData.Error("未实现打印配置接口!");
                     return resData;
                 }
                 // A null configuration becomes an empty HashObject rather than an error.
@@ -235,7 +235,7 @@ namespace Galbenia.Web.Service
             {
                 ResultMessageData resData = new ResultMessageData();
                 Log.Error(e);
-                ((ResultMessage)resData).Error(e);
+                resData.Error(e);
                 return resData;
             }
         }
