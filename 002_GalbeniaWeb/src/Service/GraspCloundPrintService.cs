@@ -151,20 +151,20 @@ namespace Galbenia.Web.Service
                 }
                 IHashObject homePrintConfig = new HashObject();
                 homePrintConfig["EnabledCloundPrint"] = enable;
-                ResultMessageData id = printConfigHandler.PrintConfig(homePrintConfig);
-                if (id == null)
+                ResultMessageData result = printConfigHandler.PrintConfig(homePrintConfig);
+                if (result == null)
                 {
-                    id = new ResultMessageData();
-                    id.Error("启用/关闭云打印配置失败");
-                    return id;
+                    result = new ResultMessageData();
+                    result.Error("启用/关闭云打印配置失败");
+                    return result;
                 }
                 // Per the doc comment, enable is 1 to turn cloud printing on and -1 to turn it
                 // off. On success the returned Data is replaced with that value.
-                if (id.IsSuccess())
+                if (result.IsSuccess())
                 {
-                    id.Data = enable;
+                    result.Data = enable;
                 }
-                return id;
+                return result;
             }
             catch (Exception e)
             {
