@@ -52,8 +52,7 @@ namespace Galbenia.Web.Script
             // on, each call returns a fresh random colour.
             if (index < colorCount)
             {
-                int k = index % colorCount;
-                return webColors[k];
+                return webColors[index % colorCount];
             }
             if (rand == null)
             {
