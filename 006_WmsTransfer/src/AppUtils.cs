@@ -128,8 +128,7 @@ namespace WmsTransfer
 
         public static DbHelper CreateDbHelper(string ConnectionString)
         {
-            DbHelper dbhelper = new DbHelper(ConnectionString, true);
-            return dbhelper;
+            return new DbHelper(ConnectionString, true);
         }
     }
 }

@@ -69,7 +69,7 @@ namespace WmsTransfer
                     // only the date part is kept. For example, 86400 seconds bound at 10:00 stores
                     // tomorrow's date.
                     stb.AppendLine(string.Format("  UPDATE dbo.sysdata SET SubValue='{0}' WHERE SubName = 'wms_expiresdate'", DateTime.Now.AddSeconds(FuncResult.GetValue<double>("expires_in")).ToShortDateString()));
-                    int num = db.ExecuteNonQuerySQL(stb.ToString());
+                    db.ExecuteNonQuerySQL(stb.ToString());
                 }
 
                 result["code"] = 1;
@@ -582,9 +582,8 @@ namespace WmsTransfer
             // which means no WMS mapping exists. One bad detail row excludes its whole bill.
             IList<IHashObject> invalidlist = queryDataList.Where(r => r.GetValue<string>("ptypeid", "") == "" || r.GetValue<string>("ktypeid", "") == "" || r.GetValue<string>("btypeid", "") == "" ||
                 r.GetValue<ulong>("ptypeid", 0) == 0 || r.GetValue<ulong>("ktypeid", 0) == 0 || r.GetValue<ulong>("btypeid", 0) == 0).ToList();
-            foreach (var dr in invalidlist)
+            foreach (var item in invalidlist)
             {
-                IHashObject item = dr;
 
 
 
@@ -606,9 +605,8 @@ namespace WmsTransfer
 
                 }
             }
-            foreach (var dr in queryDataList)
+            foreach (var item in queryDataList)
             {
-                IHashObject item = dr;
                 string currid = string.Format("R{0},{1}R", item.GetValue<string>("billnumberid"), item.GetValue<string>("billtype"));
                 // Only rows of bills still present in billstr are uploaded. All rows of one bill
                 // are kept together, because GetGALREVOBillList groups by consecutive rows.
@@ -1069,8 +1067,7 @@ namespace WmsTransfer
                     IHashObjectList result1 = db.ProcedureSelect("Gp_WmsTaskToBuyBill");
                     foreach (var item in result1)
                     {
-                        IHashObject retitem = item;
-                        retdatalist.Add(retitem);
+                        retdatalist.Add(item);
                     }
 
 
@@ -1107,12 +1104,11 @@ namespace WmsTransfer
 
                 foreach (var item in selectedData.Where(o => o.GetValue<int>("billtype") == (int)BillType.ProductOrder_Out))
                 {
-                    IHashObject currobj = item;
-                    if (!orderidsstr.Contains("," + currobj.GetValue<string>("billnumberid") + ","))
+                    if (!orderidsstr.Contains("," + item.GetValue<string>("billnumberid") + ","))
                     {
                         IHashObject jsobject = new HashObject();
                         jsobject["showid"] = 1;
-                        jsobject["msg"] = string.Format("【{0}】对应的线上单据未完成，不能生成草稿！", currobj.GetValue<string>("billcode"));
+                        jsobject["msg"] = string.Format("【{0}】对应的线上单据未完成，不能生成草稿！", item.GetValue<string>("billcode"));
                         retdatalist.Add(jsobject);
                     }
                 }
@@ -1123,10 +1119,9 @@ namespace WmsTransfer
                 {
                     db.AddParameter("@orderids", orderidsstr);
                     IHashObjectList result1 = db.ProcedureSelect("Gp_WmsErpSaleOrderToSaleBill");
-                    foreach (var obj in result1)
+                    foreach (var item in result1)
                     {
-                        IHashObject curritem = obj;
-                        retdatalist.Add(curritem);
+                        retdatalist.Add(item);
                     }
                 }
 

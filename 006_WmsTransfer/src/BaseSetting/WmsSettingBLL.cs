@@ -222,9 +222,8 @@ namespace WmsTransfer.BaseSetting
 
                                 if (savelist != null && savelist.Count > 0)
                                 {
-                                    foreach (IHashObject itemsave in savelist)
+                                    foreach (IHashObject hsave in savelist)
                                     {
-                                        IHashObject hsave = itemsave;
                                         if ((hobjchild.GetValue<string>("ptypeid", "") == hsave.GetValue<string>("ptypeid", "")) && (hobjchild.GetValue<string>("skuid", "") == hsave.GetValue<string>("skuid", "")))
                                         {
                                             if (shtype == 1 || shtype == 2)
@@ -269,9 +268,8 @@ namespace WmsTransfer.BaseSetting
 
                             if (savelist != null && savelist.Count > 0)
                             {
-                                foreach (IHashObject itemsave in savelist)
+                                foreach (IHashObject hsave in savelist)
                                 {
-                                    IHashObject hsave = itemsave;
                                     // The row has no skuid here, so it matches only a saved link
                                     // whose skuid is also empty or missing.
                                     if ((hobjchild.GetValue<string>("ptypeid", "") == hsave.GetValue<string>("ptypeid", "")) && (hobjchild.GetValue<string>("skuid", "") == hsave.GetValue<string>("skuid", "")))

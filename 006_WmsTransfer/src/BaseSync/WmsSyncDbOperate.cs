@@ -28,7 +28,7 @@ namespace WmsTransfer.BaseSync
             db.AddParameter("@wmsprop1name", ""); 
             db.AddParameter("@wmsprop2name", "");
             db.AddParameter("@tablename", "employee");
-            int result = db.ExecuteNonQueryProcedure("Gp_InsertBaseSyncInfo");
+            db.ExecuteNonQueryProcedure("Gp_InsertBaseSyncInfo");
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace WmsTransfer.BaseSync
             db.AddParameter("@wmsprop1name", row["prop1name"].ToString());
             db.AddParameter("@wmsprop2name", row["prop2name"].ToString());
             db.AddParameter("@tablename", "ptype");
-            int result = db.ExecuteNonQueryProcedure("Gp_InsertBaseSyncInfo");
+            db.ExecuteNonQueryProcedure("Gp_InsertBaseSyncInfo");
         }
         
         /// <summary>
@@ -119,7 +119,7 @@ namespace WmsTransfer.BaseSync
             db.AddParameter("@wmsprop1name", "");
             db.AddParameter("@wmsprop2name", "");
             db.AddParameter("@tablename", "btype");
-            int result = db.ExecuteNonQueryProcedure("Gp_InsertBaseSyncInfo");
+            db.ExecuteNonQueryProcedure("Gp_InsertBaseSyncInfo");
         }
         
         /// <summary>
@@ -137,7 +137,7 @@ namespace WmsTransfer.BaseSync
             db.AddParameter("@wmsprop1name", "");
             db.AddParameter("@wmsprop2name", "");
             db.AddParameter("@tablename", "stock");
-            int result = db.ExecuteNonQueryProcedure("Gp_InsertBaseSyncInfo");
+            db.ExecuteNonQueryProcedure("Gp_InsertBaseSyncInfo");
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace WmsTransfer.BaseSync
             // always send an empty one.
             db.AddParameter("@skuid", skuid);
             db.AddParameter("@tablename", "ptype");
-            int result = db.ExecuteNonQueryProcedure("Gp_UpdateBaseSyncInfo");
+            db.ExecuteNonQueryProcedure("Gp_UpdateBaseSyncInfo");
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace WmsTransfer.BaseSync
             db.AddParameter("@wmsusercode", wmsusercode);
             db.AddParameter("@skuid", "");
             db.AddParameter("@tablename", "btype");
-            int result = db.ExecuteNonQueryProcedure("Gp_UpdateBaseSyncInfo");
+            db.ExecuteNonQueryProcedure("Gp_UpdateBaseSyncInfo");
         }
         /// <summary>
         /// 职员信息同步后，更新 NetPos 系统中数据
@@ -188,7 +188,7 @@ namespace WmsTransfer.BaseSync
             db.AddParameter("@wmsusercode", wmsusercode);
             db.AddParameter("@skuid", "");
             db.AddParameter("@tablename", "employee");
-            int result = db.ExecuteNonQueryProcedure("Gp_UpdateBaseSyncInfo");
+            db.ExecuteNonQueryProcedure("Gp_UpdateBaseSyncInfo");
         }
         /// <summary>
         /// 仓库信息同步后，更新 NetPos 系统中数据
@@ -203,7 +203,7 @@ namespace WmsTransfer.BaseSync
             db.AddParameter("@wmsusercode", wmsusercode);
             db.AddParameter("@skuid", "");
             db.AddParameter("@tablename", "stock");
-            int result = db.ExecuteNonQueryProcedure("Gp_UpdateBaseSyncInfo");
+            db.ExecuteNonQueryProcedure("Gp_UpdateBaseSyncInfo");
         }
     }
 }

@@ -80,7 +80,7 @@ namespace WmsTransfer.BaseSync
             db.AddParameter("@tablename", "ptype");
             // The affected row count is not used; this returns nothing whether or not any rows
             // were removed.
-            int value = db.ExecuteNonQueryProcedure("Gp_DelWmsBaseSyncInfo");
+            db.ExecuteNonQueryProcedure("Gp_DelWmsBaseSyncInfo");
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace WmsTransfer.BaseSync
         {
             db.AddParameter("@typeids", typeids);
             db.AddParameter("@tablename", "employee");
-            int value = db.ExecuteNonQueryProcedure("Gp_DelWmsBaseSyncInfo");
+            db.ExecuteNonQueryProcedure("Gp_DelWmsBaseSyncInfo");
         }
 
         /// <summary>
@@ -184,7 +184,7 @@ namespace WmsTransfer.BaseSync
         {
             db.AddParameter("@typeids", typeids);
             db.AddParameter("@tablename", "stock");
-            int value = db.ExecuteNonQueryProcedure("Gp_DelWmsBaseSyncInfo");
+            db.ExecuteNonQueryProcedure("Gp_DelWmsBaseSyncInfo");
         }
 
         /// <summary>
@@ -244,7 +244,7 @@ namespace WmsTransfer.BaseSync
         {
             db.AddParameter("@typeids", typeids);
             db.AddParameter("@tablename", "btype");
-            int value = db.ExecuteNonQueryProcedure("Gp_DelWmsBaseSyncInfo");
+            db.ExecuteNonQueryProcedure("Gp_DelWmsBaseSyncInfo");
         }
 
         #endregion
@@ -312,8 +312,6 @@ namespace WmsTransfer.BaseSync
             returnInfo["title"] = "";
             returnInfo["errorinfo"] = "";
 
-            // objList is built but never used in this method.
-            IHashObjectList objList = new HashObjectList();
             db.AddParameter("@typeids", typeid);
             db.AddParameter("@tablename", "btype");
             DataTable dt = db.ExecuteProcedure("Web_QueryWmsSingleBaseSyncInfo");

@@ -55,7 +55,7 @@ namespace WmsTransfer.WmsInterface {
                 paras["appkey"] = AppBaseInfo.AppKey;
                 paras["timestamp"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 paras["token"] = AppBaseInfo.Token;
-                AppUtils.Log(string.Format("==================开始接口调用==============="), "");
+                AppUtils.Log("==================开始接口调用===============", "");
                 IList oklist;
                 IList errlist;
                 if (isQuery)
@@ -158,7 +158,7 @@ namespace WmsTransfer.WmsInterface {
                     }
                 }
 
-                AppUtils.Log(string.Format("==================完成接口调用==============="), "");
+                AppUtils.Log("==================完成接口调用===============", "");
                 AppUtils.Log(string.Format("调用接口返回的结果集：{0}", AppUtils.toJSON(paraobj)));
                 return ret;
             }
@@ -478,7 +478,7 @@ namespace WmsTransfer.WmsInterface {
 
                 foreach (KeyValuePair<string, string> item in uriPara)
                 {
-                    string encodedValue = HttpUtility.UrlEncode(item.Value == string.Empty ? "" : item.Value, Encoding.UTF8);
+                    string encodedValue = HttpUtility.UrlEncode(item.Value, Encoding.UTF8);
                     // Token is masked in both log lines; only builder2 is actually sent.
                     bool isSecret = item.Key == "token";
                     builder2.Append(item.Key + "=" + encodedValue + "&");
