@@ -25,7 +25,7 @@ namespace WmsTransfer.WmsInterface {
         /// </summary>
         public static IHashObject Request(IHashObject parashash, MethodName mname, DbHelper db)
         {
-            IHashObject paraobj = new HashObject();
+            IHashObject reply = new HashObject();
             IHashObject ret = new HashObject();
             
             try
@@ -77,28 +77,28 @@ namespace WmsTransfer.WmsInterface {
                         // again after the post so the next GetSign does not include the previous
                         // signature.
                         paras["sign"] = AppUtils.GetSign(paras, "");
-                        paraobj = ServiceRequestPOST(paras);
+                        reply = ServiceRequestPOST(paras);
                         paras.Remove("sign");
 
-                        if (paraobj.GetValue<bool>("iserror", false))
+                        if (reply.GetValue<bool>("iserror", false))
                         {
                             ret["code"] = -1;
-                            ret["message"] = paraobj.GetValue<string>("errormessage");
+                            ret["message"] = reply.GetValue<string>("errormessage");
                             break;
                         }
                         IList curlist = new ArrayList();
                         // The list may arrive either nested under "response" or at the top level
                         // of the reply; both shapes are accepted.
-                        if (paraobj.ContainsKey("response"))
+                        if (reply.ContainsKey("response"))
                         {
-                            IHashObject response = paraobj.GetValue<IHashObject>("response");
+                            IHashObject response = reply.GetValue<IHashObject>("response");
                             curlist = response.GetValue<ArrayList>(returnOkKey);
                         }
                         else
                         {
-                            if (paraobj.ContainsKey(returnOkKey))
+                            if (reply.ContainsKey(returnOkKey))
                             {
-                                curlist = paraobj.GetValue<ArrayList>(returnOkKey);
+                                curlist = reply.GetValue<ArrayList>(returnOkKey);
                             }
                         }
                         
@@ -130,8 +130,8 @@ namespace WmsTransfer.WmsInterface {
                     // exception.
                     if (!parashash.ContainsKey("syncdata")) throw new Exception("没有传入syncdata参数");
                     paras["sign"] = AppUtils.GetSign(paras, "");
-                    paraobj = ServiceRequestPOST(paras);
-                    var responseData = paraobj.GetValue<IHashObject>("response"); 
+                    reply = ServiceRequestPOST(paras);
+                    var responseData = reply.GetValue<IHashObject>("response"); 
                     oklist = new ArrayList();
                     errlist = new ArrayList();
                     if (responseData != null)
@@ -141,14 +141,14 @@ namespace WmsTransfer.WmsInterface {
                     }
                     ret["oklist"] = oklist;
                     ret["errlist"] = errlist;
-                    ret["message"] = paraobj.GetValue<string>("errormessage");
+                    ret["message"] = reply.GetValue<string>("errormessage");
                     // Per-item errors take priority over the request-level iserror flag when
                     // choosing the code.
                     if (errlist != null && errlist.Count > 0)
                     {
                         ret["code"] = -1;
                     }
-                    else if (paraobj.GetValue<bool>("iserror", false))
+                    else if (reply.GetValue<bool>("iserror", false))
                     {
                         ret["code"] = -2;
                     }
@@ -159,7 +159,7 @@ namespace WmsTransfer.WmsInterface {
                 }
 
                 AppUtils.Log("==================完成接口调用===============", "");
-                AppUtils.Log(string.Format("调用接口返回的结果集：{0}", AppUtils.toJSON(paraobj)));
+                AppUtils.Log(string.Format("调用接口返回的结果集：{0}", AppUtils.toJSON(reply)));
                 return ret;
             }
             catch (Exception ex)
@@ -174,8 +174,8 @@ namespace WmsTransfer.WmsInterface {
             {
                 // Runs on every exit path, including the catch, so a failed service reply is
                 // logged even when an exception followed.
-                if (paraobj.GetValue<bool>("iserror", false))
-                    AppUtils.Log(string.Format("调用接口返回的失败结果集：{0}", AppUtils.toJSON(paraobj)), "");
+                if (reply.GetValue<bool>("iserror", false))
+                    AppUtils.Log(string.Format("调用接口返回的失败结果集：{0}", AppUtils.toJSON(reply)), "");
             }
         }
 
@@ -205,18 +205,18 @@ namespace WmsTransfer.WmsInterface {
             logindata["p"] = pdata;
             logindata["sign"] = AppUtils.SHA256Encrypt(data);
 
-            var rData = ServiceRequestPOST(logindata, AppBaseInfo.LoginUrl);
-            AppUtils.Log("获取authcode结果：" + AppUtils.toJSON(rData));
-            if (rData.GetValue<bool>("iserror", false))
-                return rData;
+            var authReply = ServiceRequestPOST(logindata, AppBaseInfo.LoginUrl);
+            AppUtils.Log("获取authcode结果：" + AppUtils.toJSON(authReply));
+            if (authReply.GetValue<bool>("iserror", false))
+                return authReply;
 
-            IHashObject retObj = rData.GetValue<IHashObject>("response");
+            IHashObject authResponse = authReply.GetValue<IHashObject>("response");
             paraHash.Clear();
             paraHash["TimeStamp"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             paraHash["GrantType"] = "auth_token";
             // Falls back to an empty authcode when the field is absent, so the token request is
             // still sent.
-            paraHash["AuthParam"] = retObj.GetValue<string>("authcode","");//获取服务端返回的authcode
+            paraHash["AuthParam"] = authResponse.GetValue<string>("authcode","");//获取服务端返回的authcode
 
             pdata = AppUtils.AESEncrypt(AppUtils.toJSON(paraHash));
             paraHash.Clear();
@@ -228,13 +228,13 @@ namespace WmsTransfer.WmsInterface {
             // second post.
             logindata["p"] = pdata;
             logindata["sign"] = AppUtils.SHA256Encrypt(data);
-            var rData2 = ServiceRequestPOST(logindata, AppBaseInfo.TokenUrl);
-            AppUtils.Log("获取token结果：" + AppUtils.toJSON(rData2));
-            if (rData2.GetValue<bool>("iserror", false))
-                return rData2;
-            IHashObject retObj2 = rData2.GetValue<IHashObject>("response");
+            var tokenReply = ServiceRequestPOST(logindata, AppBaseInfo.TokenUrl);
+            AppUtils.Log("获取token结果：" + AppUtils.toJSON(tokenReply));
+            if (tokenReply.GetValue<bool>("iserror", false))
+                return tokenReply;
+            IHashObject tokenResponse = tokenReply.GetValue<IHashObject>("response");
             //返回token
-            return AppUtils.toHashObject(AppUtils.AESDecrypt(retObj2.GetValue<string>("response","")));
+            return AppUtils.toHashObject(AppUtils.AESDecrypt(tokenResponse.GetValue<string>("response","")));
         }
         /// <summary>
         /// Maps a MethodName to the remote method name, the list key read from the reply
@@ -467,8 +467,8 @@ namespace WmsTransfer.WmsInterface {
             const int timeout = 10000;
 
             HashObject ret = new HashObject();
-            StringBuilder builder1 = new StringBuilder();
-            StringBuilder builder2 = new StringBuilder();
+            StringBuilder logParams = new StringBuilder();
+            StringBuilder postBody = new StringBuilder();
             StringBuilder logBody = new StringBuilder();
             try
             {
@@ -479,20 +479,20 @@ namespace WmsTransfer.WmsInterface {
                 foreach (KeyValuePair<string, string> item in uriPara)
                 {
                     string encodedValue = HttpUtility.UrlEncode(item.Value, Encoding.UTF8);
-                    // Token is masked in both log lines; only builder2 is actually sent.
+                    // Token is masked in both log lines; only postBody is actually sent.
                     bool isSecret = item.Key == "token";
-                    builder2.Append(item.Key + "=" + encodedValue + "&");
-                    // builder1 logs raw values and logBody logs encoded values, so each request is
+                    postBody.Append(item.Key + "=" + encodedValue + "&");
+                    // logParams logs raw values and logBody logs encoded values, so each request is
                     // written to the log twice in different forms.
-                    builder1.Append(item.Key + "=" + (isSecret ? "******" : item.Value) + "&");
+                    logParams.Append(item.Key + "=" + (isSecret ? "******" : item.Value) + "&");
                     logBody.Append(item.Key + "=" + (isSecret ? "******" : encodedValue) + "&");
                 }
                
                 AppUtils.Log("请求地址：" + urlStr);
-                AppUtils.Log("请求参数：" + builder1.ToString());
+                AppUtils.Log("请求参数：" + logParams.ToString());
                 AppUtils.Log("请求报文：" + logBody.ToString());
 
-                byte[] bData = new UTF8Encoding().GetBytes(builder2.ToString());
+                byte[] bData = new UTF8Encoding().GetBytes(postBody.ToString());
 
                 HttpWebRequest wReq = WebRequest.Create(urlStr) as HttpWebRequest;
                 wReq.Method = "POST";
