@@ -86,7 +86,7 @@ namespace WmsTransfer
         /// <returns></returns>
         public static string Login(IHashObject par)
         {
-            string temp = AppUtils.RSAEncrypt(string.Format("CompanyName={0}&UserName={1}&Password={2}&Source={3}", par.GetValue<string>("CompanyName", ""),
+            string encryptedLogin = AppUtils.RSAEncrypt(string.Format("CompanyName={0}&UserName={1}&Password={2}&Source={3}", par.GetValue<string>("CompanyName", ""),
                 par.GetValue<string>("UserName", ""),
                 par.GetValue<string>("Password", ""),
                 par.GetValue<string>("Source", "")));
@@ -94,7 +94,7 @@ namespace WmsTransfer
             // The hash covers the current time to the second, the encrypted login string and the
             // app key. The receiver must build the same timestamp, so a clock gap between the two
             // sides breaks it.
-            return AppUtils.SHA256Encrypt(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + temp + AppBaseInfo.AppKey);
+            return AppUtils.SHA256Encrypt(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + encryptedLogin + AppBaseInfo.AppKey);
         }
 
         /// <summary>
@@ -509,10 +509,10 @@ namespace WmsTransfer
             // Partner subjects and accounts are two calls joined into one list, partners first. A
             // missing response adds nothing.
             list = FuncResult.GetValue<IHashObjectList>("result", new HashObjectList());
-            IHashObjectList list2 = new HashObjectList();
+            IHashObjectList accountList = new HashObjectList();
             FuncResult = WmsAPI.Request(null, MethodName.AccountQuery, helper);
-            list2 = FuncResult.GetValue<IHashObjectList>("result", new HashObjectList());
-            foreach (var item in list2)
+            accountList = FuncResult.GetValue<IHashObjectList>("result", new HashObjectList());
+            foreach (var item in accountList)
             {
                 list.Add(item);
             }
@@ -678,7 +678,7 @@ namespace WmsTransfer
 
                 if (oklist.Count > 0)
                 {
-                    string invchocinids = "";
+                    string orderIds = "";
                     string idsStr = "";
                     string sql_billIds = "";
 
@@ -696,12 +696,12 @@ namespace WmsTransfer
                         // which are what ProductOrder_In and ProductOrder_Out are sent as, are
                         // flagged in orderindex. Every other type is flagged in billindex.
                         if (billtype == (int)BillType.InboundAllocate || billtype == (int)BillType.OutboundAllocate)
-                            invchocinids += sourceid + ",";
+                            orderIds += sourceid + ",";
                         else
                             sql_billIds += sourceid + ",";
                     }
 
-                    idsStr = invchocinids.TrimEnd(',');
+                    idsStr = orderIds.TrimEnd(',');
 
                     var sqlstr = new System.Text.StringBuilder();
                     if (idsStr != "")
@@ -794,7 +794,7 @@ namespace WmsTransfer
             if (GALREVOOutbillList == null)
                 GALREVOOutbillList = new List<GALREVOOutboundBillModel>();
 
-            int InvchocId = 0;
+            int Vchcode = 0;
             int Vchtype = 0;
             int n = ErpBillList.Count;
             decimal totalmoney = 0;
@@ -806,12 +806,12 @@ namespace WmsTransfer
                 IHashObject curritem = ErpBillList[i];
                 // A change in either billnumberid or billtype starts a new bill. This way the same
                 // number used under two bill types does not merge.
-                if (InvchocId != curritem.GetValue<int>("billnumberid", 0) || Vchtype != curritem.GetValue<int>("billtype"))
+                if (Vchcode != curritem.GetValue<int>("billnumberid", 0) || Vchtype != curritem.GetValue<int>("billtype"))
                 {
-                    // InvchocId is 0 only before the first row. So the first key change has no
+                    // Vchcode is 0 only before the first row. So the first key change has no
                     // previous bill to add, and a billnumberid of 0 is never added at a key
                     // change.
-                    if (InvchocId != 0)
+                    if (Vchcode != 0)
                     {
                         //一单的数据结束，在这里添加到列表中去
                         if (Vchtype == (int)BillType.ProductOrder_In || Vchtype == (int)BillType.BuyIn || Vchtype == (int)BillType.SaleBackIn)
@@ -831,7 +831,7 @@ namespace WmsTransfer
 
                     inbill = new GALREVOInboundBillModel();
                     outbill = new GALREVOOutboundBillModel();
-                    InvchocId = curritem.GetValue<int>("billnumberid", 0);
+                    Vchcode = curritem.GetValue<int>("billnumberid", 0);
                     Vchtype = curritem.GetValue<int>("billtype");
                     if (Vchtype == (int)BillType.ProductOrder_In || Vchtype == (int)BillType.BuyIn || Vchtype == (int)BillType.SaleBackIn)
                     {
@@ -853,7 +853,7 @@ namespace WmsTransfer
                         outbill.Btypeid = curritem.GetValue<ulong>("btypeid"); //往来单位
                         outbill.SourceId = curritem.GetValue<ulong>("billnumberid"); //erp单据Id
                         // Outbound bills carry the WMS create type from ConvertBillType.
-                        // DownloadWmsStockOutBill reverses this with flag 1.
+                        // DownloadWmsStockOutBill reverses this with direction 1.
                         outbill.CreateType = ConvertBillType(curritem.GetValue<int>("billtype", 0)); //出库类型
                         outbill.DeliverStatus = 0; //出库状态
                     }
@@ -910,15 +910,15 @@ namespace WmsTransfer
         /// 将Erp单据类型转化为Wms单据类型
         /// </summary>
         /// <param name="billtype">Erp的单据类型</param>
-        /// <param name="flag">0 erp转wms ，1 wms转erp</param>
+        /// <param name="direction">0 erp转wms ，1 wms转erp</param>
         /// <returns></returns>
-        internal static int ConvertBillType(int billtype, int flag = 0)
+        internal static int ConvertBillType(int billtype, int direction = 0)
         {
             // The two switch blocks are exact inverses for the three outbound types. Any other
             // value passes through unchanged in both directions. A new mapping must be added to
             // both blocks.
             int type = 0;
-            if (flag == 0)
+            if (direction == 0)
             {
                 switch (billtype)
                 {
@@ -1011,10 +1011,10 @@ namespace WmsTransfer
                 }
                 resultData.Add(item.Clone());
             }
-            IHashObject result1 = new HashObject();
-            result1["griddata"] = resultData;
-            result1["tasklist"] = orderTaskList;
-            return result1;
+            IHashObject result = new HashObject();
+            result["griddata"] = resultData;
+            result["tasklist"] = orderTaskList;
+            return result;
         }
 
         /// <summary>
@@ -1064,8 +1064,8 @@ namespace WmsTransfer
                         tab.Rows.Add(row);
                     }
                     db.AddParameter("@WmsTask", tab);
-                    IHashObjectList result1 = db.ProcedureSelect("Gp_WmsTaskToBuyBill");
-                    foreach (var item in result1)
+                    IHashObjectList result = db.ProcedureSelect("Gp_WmsTaskToBuyBill");
+                    foreach (var item in result)
                     {
                         retdatalist.Add(item);
                     }
@@ -1118,8 +1118,8 @@ namespace WmsTransfer
                 if (orderidsstr != "")
                 {
                     db.AddParameter("@orderids", orderidsstr);
-                    IHashObjectList result1 = db.ProcedureSelect("Gp_WmsErpSaleOrderToSaleBill");
-                    foreach (var item in result1)
+                    IHashObjectList result = db.ProcedureSelect("Gp_WmsErpSaleOrderToSaleBill");
+                    foreach (var item in result)
                     {
                         retdatalist.Add(item);
                     }
@@ -1159,18 +1159,18 @@ namespace WmsTransfer
                 IHashObject retjson = WmsAPI.Request(param, MethodName.WmsStockInTaskQuery, db);
                 // Only tasks not yet cached are queried for their details. A task counts as cached
                 // once its id is stored in billindex.wmstaskid.
-                List<ulong> list1 = retjson.GetValue<List<ulong>>("result");
-                List<ulong> list2 = new List<ulong>();
-                foreach (ulong item in list1)
+                List<ulong> taskIds = retjson.GetValue<List<ulong>>("result");
+                List<ulong> newTaskIds = new List<ulong>();
+                foreach (ulong item in taskIds)
                 {
                     //判断当前wmstaskid是否已经缓存
                     IHashObject curobject = db.SelectFirstRow(string.Format("select top 1 * from dbo.billindex where wmstaskid='{0}'", item.ToString()));
                     if (curobject == null)
-                        list2.Add(item);
+                        newTaskIds.Add(item);
                 }
 
                 param.Clear();
-                param["taskids"] = list2;
+                param["taskids"] = newTaskIds;
                 retjson.Clear();
                 retjson = WmsAPI.Request(param, MethodName.WmsStockInTaskDetailQuery, db);
                 // Errors are logged and null is returned. The caller must handle null.

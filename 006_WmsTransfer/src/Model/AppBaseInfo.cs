@@ -73,13 +73,13 @@ namespace WmsTransfer.Model
             logSwitch = Convert.ToInt32(getWmsInfo("wms_logswitch", db));
             // A subcomment of "test" on the log switch row makes the lookups below read subcomment
             // instead of subvalue.
-            int flag = getWmsInfo("wms_logswitch", db, 1) == "test" ? 1 : 0;
-            appkey = getWmsInfo("wms_appkey", db, flag);
-            appsecret = getWmsInfo("wms_appsecret", db, flag);
-            signkey = getWmsInfo("wms_signkey", db, flag);
-            tokenUrl = getWmsInfo("wms_tokenurl", db, flag);
-            loginUrl = getWmsInfo("wms_loginurl", db, flag);
-            apiUrl = getWmsInfo("wms_apiurl", db, flag);
+            int column = getWmsInfo("wms_logswitch", db, 1) == "test" ? 1 : 0;
+            appkey = getWmsInfo("wms_appkey", db, column);
+            appsecret = getWmsInfo("wms_appsecret", db, column);
+            signkey = getWmsInfo("wms_signkey", db, column);
+            tokenUrl = getWmsInfo("wms_tokenurl", db, column);
+            loginUrl = getWmsInfo("wms_loginurl", db, column);
+            apiUrl = getWmsInfo("wms_apiurl", db, column);
         }
 
         public static void IniAppTokenInfo(DbHelper db)
@@ -109,17 +109,17 @@ namespace WmsTransfer.Model
         /// </summary>
         /// <param name="subname"></param>
         /// <param name="db"></param>
-        /// <param name="flag"></param>
+        /// <param name="column"></param>
         /// <returns></returns>
-        private static string getWmsInfo(string subname, DbHelper db, int flag = 0)
+        private static string getWmsInfo(string subname, DbHelper db, int column = 0)
         {
             db.AddParameter("@subname", subname);
             // Only the first matching sysdata row is used; a missing row gives an empty string.
             DataRow dr = db.ExecuteFirstRowSQL("select * from sysdata where subname = @subname");
             if (dr != null)
             {
-                // flag 0 reads subvalue and any other value reads subcomment.
-                return flag == 0 ? dr["subvalue"].ToString() : dr["subcomment"].ToString();
+                // column 0 reads subvalue and any other value reads subcomment.
+                return column == 0 ? dr["subvalue"].ToString() : dr["subcomment"].ToString();
             }
             return "";
         }
