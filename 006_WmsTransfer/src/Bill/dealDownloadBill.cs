@@ -16,7 +16,7 @@ namespace WmsTransfer.Bill
             // twice.
             lock (_down)
             {
-                IHashObject resut = new HashObject();
+                IHashObject result = new HashObject();
                 int sumCount;
                 int suscount;
                 int errorcount;
@@ -56,11 +56,11 @@ namespace WmsTransfer.Bill
                         errorMsg.Append(SaveWMSData(ConnectionString, list, int.Parse(type), ref sumCount, ref suscount, ref errorcount));
                     }                    
                 }
-                resut["sumcount"] = sumCount;
-                resut["errorcount"] = errorcount;
-                resut["suscount"] = suscount;
-                resut["errormsg"] = errorMsg.ToString();
-                return resut;
+                result["sumcount"] = sumCount;
+                result["errorcount"] = errorcount;
+                result["suscount"] = suscount;
+                result["errormsg"] = errorMsg.ToString();
+                return result;
             }
         }
 
@@ -359,7 +359,7 @@ namespace WmsTransfer.Bill
         /// </summary>
         public static IHashObject DeleteDrafBill(DbHelper helper,IHashObject par)
         {
-            IHashObject resut = new HashObject();
+            IHashObject result = new HashObject();
             try{
                 // The long timeout leaves room for a large batch of deletes inside one
                 // transaction.
@@ -367,19 +367,19 @@ namespace WmsTransfer.Bill
                 helper.BeginTransaction();
                 helper.AddParameter("@BillIds",par.GetValue<string>("bills",""));
                 helper.AddParameter("@BillType",par.GetValue<int>("billtype",0));
-                object _resut=helper.ExecuteScalerProcedure("Gp_DelWMSBill");
+                object message=helper.ExecuteScalerProcedure("Gp_DelWMSBill");
                 helper.CommitTransaction();
-                resut["type"] = "ok";        
+                result["type"] = "ok";        
                 // Whatever scalar the procedure returns is passed back as the message. A null
                 // result becomes an empty string.
-                resut["message"] = _resut == null ? "" : _resut.ToString();
+                result["message"] = message == null ? "" : message.ToString();
             }
             catch(Exception ex){
                 helper.RollbackTransaction();
-                resut["type"] = "error";
-                resut["message"] = "删除订单时出现异常，具体原因："+ex.Message; 
+                result["type"] = "error";
+                result["message"] = "删除订单时出现异常，具体原因："+ex.Message; 
             }
-            return resut;
+            return result;
         }
 
         #region 生成单据
@@ -392,7 +392,7 @@ namespace WmsTransfer.Bill
         {
             lock(_create)
             {
-                IHashObject resut = new HashObject();
+                IHashObject result = new HashObject();
                 int billType = par.GetValue<int>("billtype", 0);
                 StringBuilder errorMsg = new StringBuilder();
                 int errorCount = 0;
@@ -406,24 +406,24 @@ namespace WmsTransfer.Bill
                 helper.Dispose();              
                 IHashObjectList msg = new HashObjectList();
                 IHashObject resultMes = new HashObject();
-                string _billNumberid = string.Empty;
+                string billNumberId = string.Empty;
                 foreach (IHashObject bill in BillIdList)
                 {
-                    _billNumberid = bill.GetValue<string>("a");
+                    billNumberId = bill.GetValue<string>("a");
                    // An unknown billType gives an error result for every id.
                    switch (billType)
                     {
                         case ((int)BillType.OutSaleBill):
-                            resultMes = CreateSaleBill(ConnectionString, _billNumberid, par);
+                            resultMes = CreateSaleBill(ConnectionString, billNumberId, par);
                             break;
                         case ((int)BillType.SaleBackBill):
-                            resultMes = CreateSaleBackBill(ConnectionString, _billNumberid, par);
+                            resultMes = CreateSaleBackBill(ConnectionString, billNumberId, par);
                             break;
                         case ((int)BillType.ExpendBill):
-                            resultMes = CreateExpenseBill(ConnectionString, _billNumberid, par);
+                            resultMes = CreateExpenseBill(ConnectionString, billNumberId, par);
                             break;
                         case ((int)BillType.GatherMoneyBill):
-                            resultMes = CreateGatherBill(ConnectionString, _billNumberid, par);
+                            resultMes = CreateGatherBill(ConnectionString, billNumberId, par);
                             break;
                         default:
                             resultMes = new HashObject();
@@ -435,13 +435,13 @@ namespace WmsTransfer.Bill
                        errorCount++;
                    msg.Add(resultMes);
                 }
-                resut["sumcount"] = BillIdList.Count;
-                resut["errorcount"] = errorCount;
+                result["sumcount"] = BillIdList.Count;
+                result["errorcount"] = errorCount;
                 // The success count is derived rather than counted. With 5 ids and 2 errors,
                 // suscount is 3.
-                resut["suscount"] = BillIdList.Count - errorCount;
-                resut["msg"] = msg;
-                return resut;
+                result["suscount"] = BillIdList.Count - errorCount;
+                result["msg"] = msg;
+                return result;
             }
         }
 
@@ -451,7 +451,7 @@ namespace WmsTransfer.Bill
         /// </summary>
         public static IHashObject CreateSaleBill(string ConnectionString, string billnumberId, IHashObject par)
         {
-            IHashObject resut = new HashObject();
+            IHashObject result = new HashObject();
             using (DbHelper helper = AppUtils.CreateDbHelper(ConnectionString))
             {
                 try
@@ -462,21 +462,21 @@ namespace WmsTransfer.Bill
                     helper.AddParameter("@BillType", (int)BillType.OutSaleBill);
                     // Only an exception is caught here. An empty result set makes the [0] index
                     // throw, and that is reported as an error the same way.
-                    resut = helper.ProcedureSelect("Gp_WmsBillToSaleBill")[0];
+                    result = helper.ProcedureSelect("Gp_WmsBillToSaleBill")[0];
                 }
                 catch (Exception ex)
                 {
-                    resut["type"] = "error";
+                    result["type"] = "error";
                     // The failure message looks up the document number by its staged id, so the
                     // user sees the document number rather than the internal id. If that row is
                     // gone, billcode is null and the message shows an empty number.
                     helper.AddParameter("@BillNumberId", billnumberId);
                     object billcode = helper.ExecuteScalerSQL("SELECT billcode FROM WMSOrderIndex WHERE BillNumberID=@BillNumberId");
-                    resut["msg"] = string.Format("单据编号{0}生成失败！失败原因{1}", billcode, ex.Message);
+                    result["msg"] = string.Format("单据编号{0}生成失败！失败原因{1}", billcode, ex.Message);
                     AppUtils.Log(string.Format("单据编号{0}生成失败！失败原因{1}", billcode, ex.Message), "");
                 }
             }
-            return resut;
+            return result;
         }
 
         /// <summary>
@@ -484,7 +484,7 @@ namespace WmsTransfer.Bill
         /// </summary>
         public static IHashObject CreateSaleBackBill(string ConnectionString, string billnumberId, IHashObject par)
         {
-            IHashObject resut = new HashObject();
+            IHashObject result = new HashObject();
             using (DbHelper helper = AppUtils.CreateDbHelper(ConnectionString))
             {
                 try
@@ -493,18 +493,18 @@ namespace WmsTransfer.Bill
                     helper.AddParameter("@OperatorId", par["operatorid"]);
                     helper.AddParameter("@DefualtEtypeId", par["defualtetypeid"]);
                     helper.AddParameter("@BillType", (int)BillType.SaleBackBill);
-                    resut = helper.ProcedureSelect("Gp_WmsBillToSaleBackBill")[0];
+                    result = helper.ProcedureSelect("Gp_WmsBillToSaleBackBill")[0];
                 }
                 catch (Exception ex)
                 {
-                    resut["type"] = "error";
+                    result["type"] = "error";
                     helper.AddParameter("@BillNumberId", billnumberId);
                     object billcode = helper.ExecuteScalerSQL("SELECT billcode FROM WMSOrderIndex WHERE BillNumberID=@BillNumberId");
-                    resut["msg"] = string.Format("单据编号{0}生成失败！失败原因{1}", billcode, ex.Message);
+                    result["msg"] = string.Format("单据编号{0}生成失败！失败原因{1}", billcode, ex.Message);
                     AppUtils.Log(string.Format("单据编号{0}生成失败！失败原因{1}", billcode, ex.Message), "");
                 }
             }
-            return resut;
+            return result;
         }
 
         /// <summary>
@@ -512,7 +512,7 @@ namespace WmsTransfer.Bill
         /// </summary>
         public static IHashObject CreateExpenseBill(string ConnectionString, string billnumberId, IHashObject par)
         {
-            IHashObject resut = new HashObject();
+            IHashObject result = new HashObject();
             using (DbHelper helper = AppUtils.CreateDbHelper(ConnectionString))
             {
                 try
@@ -522,18 +522,18 @@ namespace WmsTransfer.Bill
                     helper.AddParameter("@OperatorId", par["operatorid"]);
                     helper.AddParameter("@DefualtEtypeId", par["defualtetypeid"]);
                     helper.AddParameter("@BillType", (int)BillType.ExpendBill);
-                    resut = helper.ProcedureSelect("Gp_WmsBillToExpenseBill")[0];
+                    result = helper.ProcedureSelect("Gp_WmsBillToExpenseBill")[0];
                 }
                 catch (Exception ex)
                 {
-                    resut["type"] = "error";
+                    result["type"] = "error";
                     helper.AddParameter("@BillNumberId", billnumberId);
                     object billcode = helper.ExecuteScalerSQL("SELECT billcode FROM WMSOrderIndex WHERE BillNumberID=@BillNumberId");
-                    resut["msg"] = string.Format("单据编号{0}生成失败！失败原因{1}", billcode, ex.Message);
+                    result["msg"] = string.Format("单据编号{0}生成失败！失败原因{1}", billcode, ex.Message);
                     AppUtils.Log(string.Format("单据编号{0}生成失败！失败原因{1}", billcode, ex.Message), "");
                 }
             }
-            return resut;
+            return result;
         }
 
         /// <summary>
@@ -541,7 +541,7 @@ namespace WmsTransfer.Bill
         /// </summary>
         public static IHashObject CreateGatherBill(string ConnectionString, string billnumberId, IHashObject par)
         {
-            IHashObject resut = new HashObject();
+            IHashObject result = new HashObject();
             using (DbHelper helper = AppUtils.CreateDbHelper(ConnectionString))
             {
                 try
@@ -551,18 +551,18 @@ namespace WmsTransfer.Bill
                     helper.AddParameter("@OperatorId", par["operatorid"]);
                     helper.AddParameter("@DefualtEtypeId", par["defualtetypeid"]);
                     helper.AddParameter("@BillType", (int)BillType.GatherMoneyBill);
-                    resut = helper.ProcedureSelect("Gp_WmsBillToGatherBill")[0];
+                    result = helper.ProcedureSelect("Gp_WmsBillToGatherBill")[0];
                 }
                 catch (Exception ex)
                 {
-                    resut["type"] = "error";
+                    result["type"] = "error";
                     helper.AddParameter("@BillNumberId", billnumberId);
                     object billcode = helper.ExecuteScalerSQL("SELECT billcode FROM WMSOrderIndex WHERE BillNumberID=@BillNumberId");
-                    resut["msg"] = string.Format("单据编号{0}生成失败！失败原因{1}", billcode, ex.Message);
+                    result["msg"] = string.Format("单据编号{0}生成失败！失败原因{1}", billcode, ex.Message);
                     AppUtils.Log(string.Format("单据编号{0}生成失败！失败原因{1}", billcode, ex.Message), "");
                 }
             }
-            return resut;
+            return result;
         }
         #endregion
     }
