@@ -170,10 +170,10 @@ namespace WmsTransfer.BaseSetting
         /// </summary>
         public static IHashObjectList DoGetPtypeSKUInfo(DbHelper helper, IHashObject par)
         {
-            int shtype = par.GetValue<int>("type", 0);
+            int type = par.GetValue<int>("type", 0);
 
             var savelist = WmsSettingDbOperate.GetSavedContrastSetting(helper, 6, 2);
-            if (shtype == 2 && (savelist == null || savelist.Count < 1))
+            if (type == 2 && (savelist == null || savelist.Count < 1))
             {
                 return null;
             }
@@ -226,7 +226,7 @@ namespace WmsTransfer.BaseSetting
                                     {
                                         if ((hobjchild.GetValue<string>("ptypeid", "") == hsave.GetValue<string>("ptypeid", "")) && (hobjchild.GetValue<string>("skuid", "") == hsave.GetValue<string>("skuid", "")))
                                         {
-                                            if (shtype == 1 || shtype == 2)
+                                            if (type == 1 || type == 2)
                                             {
                                                 hobjchild["erp_typeid"] = hsave.GetValue<string>("erp_typeid", "");
                                                 hobjchild["erp_usercode"] = hsave.GetValue<string>("erp_usercode", "");
@@ -243,7 +243,7 @@ namespace WmsTransfer.BaseSetting
                                                 hobjchild["erp_customitemfrom"] = hsave.GetValue<int>("erp_customitemfrom", 0);
                                                 hobjchild["erp_customitemname"] = hsave.GetValue<string>("erp_customitemname", "");
                                             }
-                                            if (shtype == 3 || shtype == 2)
+                                            if (type == 3 || type == 2)
                                             {
                                                 isin = true;
                                             }
@@ -253,7 +253,7 @@ namespace WmsTransfer.BaseSetting
                                     }
                                 }
 
-                                if (((shtype == 1 || shtype == 3) && !isin) || (shtype == 2 && isin))
+                                if (((type == 1 || type == 3) && !isin) || (type == 2 && isin))
                                 {
                                     resultList.Add(hobjchild);
                                 }
@@ -274,7 +274,7 @@ namespace WmsTransfer.BaseSetting
                                     // whose skuid is also empty or missing.
                                     if ((hobjchild.GetValue<string>("ptypeid", "") == hsave.GetValue<string>("ptypeid", "")) && (hobjchild.GetValue<string>("skuid", "") == hsave.GetValue<string>("skuid", "")))
                                     {
-                                        if (shtype == 1 || shtype == 2)
+                                        if (type == 1 || type == 2)
                                         {
                                             hobjchild["erp_typeid"] = hsave.GetValue<string>("erp_typeid", "");
                                             hobjchild["erp_usercode"] = hsave.GetValue<string>("erp_usercode", "");
@@ -289,7 +289,7 @@ namespace WmsTransfer.BaseSetting
                                             hobjchild["erp_customitemfrom"] = hsave.GetValue<int>("erp_customitemfrom", 0);
                                             hobjchild["erp_customitemname"] = hsave.GetValue<string>("erp_customitemname", "");
                                         }
-                                        if (shtype == 3 || shtype == 2)
+                                        if (type == 3 || type == 2)
                                         {
                                             isin = true;
                                         }
@@ -299,7 +299,7 @@ namespace WmsTransfer.BaseSetting
                                 }
                             }
 
-                            if (((shtype == 1 || shtype == 3) && !isin) || (shtype == 2 && isin))
+                            if (((type == 1 || type == 3) && !isin) || (type == 2 && isin))
                             {
                                 resultList.Add(hobjchild);
                             }
