@@ -536,7 +536,7 @@ namespace WmsTransfer
             GALREVOInboundBillModel model = new GALREVOInboundBillModel();
             model.Number = "单据编号"; //单据编号
             model.Ktypeid = 10165433799575313; //仓库ID
-            model.Vchtype = 7; // 7 是入库
+            model.Vchtype = (int)BillType.InboundAllocate; // 7 是入库
             // The input date uses ToShortDateString, so its format follows the current culture.
             model.InputDate = DateTime.Now.ToShortDateString(); //制单日期
             model.DlyndxVchcode = 1; // 请确保这个ID是唯一的且是跟随erp的变化而变化的
