@@ -2,7 +2,7 @@
 -- The procedures the WMS transfer library (006) calls, each as the function of the same name (see
 -- 003_ElreRia/db/000_common.sql for the convention), in their plainest working form.
 
--- M3 mappings. Kinds 1-5 read WmsErpContrast with the ERP names beside them; kind 6 the product SKUs.
+-- Mappings. Kinds 1-5 read WmsErpContrast with the ERP names beside them; kind 6 the product SKUs.
 -- @ContrastType is taken as the callers send it; every saved link is returned.
 CREATE FUNCTION Web_QueryWmsErpContrastSetting(type int, contrasttype int DEFAULT 1)
 RETURNS TABLE(id text, ptypeid text, skuid text, erp_typeid text, erp_usercode text, erp_fullname text,
@@ -47,7 +47,7 @@ CREATE FUNCTION Gp_SaveWmsErpPtypeContrastSetting(data jsonb) RETURNS void AS $$
     WHERE coalesce(t.erp_typeid, '') <> '';
 $$ LANGUAGE sql;
 
--- M4 pushes: the ERP records of @typeids (comma-separated ERP ids), as the push of @tablename reads them.
+-- Pushes: the ERP records of @typeids (comma-separated ERP ids), as the push of @tablename reads them.
 CREATE FUNCTION Web_QueryWmsBaseSyncInfo(typeids text, tablename text) RETURNS SETOF refcursor AS $$
 #variable_conflict use_variable
 DECLARE
@@ -129,7 +129,7 @@ CREATE FUNCTION Web_QueryGoodsStocksSyncInfo() RETURNS TABLE(ptypeid text, ktype
     GROUP BY p.WMS_TypeId, k.WMS_TypeId, p.WMS_SKUId
 $$ LANGUAGE sql;
 
--- M5 upload: the lines of the bills @billids ("billnumberid,billtype" pairs joined by R) with the WMS
+-- Upload: the lines of the bills @billids ("billnumberid,billtype" pairs joined by R) with the WMS
 -- ids of their product, warehouse and partner (empty where no link is saved), a bill's lines together.
 -- Production orders are in orderindex, other bills in billindex. @autoUpload is taken as sent.
 CREATE FUNCTION Web_GetWmsUploadBillData(billids text, autoupload int DEFAULT 0)
@@ -164,7 +164,7 @@ RETURNS int AS $$
     RETURNING billnumberid
 $$ LANGUAGE sql;
 
--- M6: each WMS task posting of a production inbound order becomes a purchase-in draft (BuyIn 101)
+-- Each WMS task posting of a production inbound order becomes a purchase-in draft (BuyIn 101)
 -- with the received quantities; the task id is kept on the bill so the task is not fetched again.
 CREATE FUNCTION Gp_WmsTaskToBuyBill(wmstask jsonb) RETURNS TABLE(showid int, msg text) AS $$
 #variable_conflict use_variable
@@ -187,7 +187,7 @@ BEGIN
 END
 $$ LANGUAGE plpgsql;
 
--- M6: shipped production outbound orders (@orderids comma-separated) become sale drafts (SaleOut 103).
+-- Shipped production outbound orders (@orderids comma-separated) become sale drafts (SaleOut 103).
 CREATE FUNCTION Gp_WmsErpSaleOrderToSaleBill(orderids text) RETURNS TABLE(showid int, msg text) AS $$
 #variable_conflict use_variable
 DECLARE o record; newid int;
@@ -206,7 +206,7 @@ BEGIN
 END
 $$ LANGUAGE plpgsql;
 
--- M7: an order (purchase 301 / sale 300) becomes the bill that goes to the WMS (BuyIn 101 / SaleOut 103).
+-- An order (purchase 301 / sale 300) becomes the bill that goes to the WMS (BuyIn 101 / SaleOut 103).
 CREATE FUNCTION wms_ordertobill(orderid int, ordertype int, billtype int, INOUT errormsg text) AS $$
 #variable_conflict use_variable
 DECLARE o record; newid int;
@@ -233,7 +233,7 @@ CREATE FUNCTION Gp_SaleOrderToWmsSaleBill(operatorid text, orderid int, ifetype 
     SELECT wms_ordertobill($2, 300, 103, $6)
 $$ LANGUAGE sql;
 
--- M8: deletes the staged bills @BillIds (';' or ',' separated) of @BillType not yet made into ERP bills.
+-- Deletes the staged bills @BillIds (';' or ',' separated) of @BillType not yet made into ERP bills.
 CREATE FUNCTION Gp_DelWMSBill(billids text, billtype int) RETURNS TABLE(message text) AS $$
 #variable_conflict use_variable
 DECLARE ids int[]; n int;
@@ -250,7 +250,7 @@ BEGIN
 END
 $$ LANGUAGE plpgsql;
 
--- M8: a staged shop bill becomes an ERP draft of the same type; WMS ids go through the saved links
+-- A staged shop bill becomes an ERP draft of the same type; WMS ids go through the saved links
 -- (partner 2, warehouse 1, employee 4, account 5, products by SKU). Answers one row {type, msg}.
 CREATE FUNCTION wms_stagedtobill(wmsid int, operatorid text, defaultetype text, billtype int, stypeid text)
 RETURNS TABLE(type text, msg text) AS $$
