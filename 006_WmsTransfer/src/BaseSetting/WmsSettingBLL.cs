@@ -170,10 +170,10 @@ namespace WmsTransfer.BaseSetting
         /// </summary>
         public static IHashObjectList DoGetPtypeSKUInfo(DbHelper helper, IHashObject par)
         {
-            int shtype = par.GetValue<int>("type", 0);
+            int type = par.GetValue<int>("type", 0);
 
             var savelist = WmsSettingDbOperate.GetSavedContrastSetting(helper, 6, 2);
-            if (shtype == 2 && (savelist == null || savelist.Count < 1))
+            if (type == 2 && (savelist == null || savelist.Count < 1))
             {
                 return null;
             }
@@ -222,12 +222,11 @@ namespace WmsTransfer.BaseSetting
 
                                 if (savelist != null && savelist.Count > 0)
                                 {
-                                    foreach (IHashObject itemsave in savelist)
+                                    foreach (IHashObject hsave in savelist)
                                     {
-                                        IHashObject hsave = itemsave;
                                         if ((hobjchild.GetValue<string>("ptypeid", "") == hsave.GetValue<string>("ptypeid", "")) && (hobjchild.GetValue<string>("skuid", "") == hsave.GetValue<string>("skuid", "")))
                                         {
-                                            if (shtype == 1 || shtype == 2)
+                                            if (type == 1 || type == 2)
                                             {
                                                 hobjchild["erp_typeid"] = hsave.GetValue<string>("erp_typeid", "");
                                                 hobjchild["erp_usercode"] = hsave.GetValue<string>("erp_usercode", "");
@@ -244,7 +243,7 @@ namespace WmsTransfer.BaseSetting
                                                 hobjchild["erp_customitemfrom"] = hsave.GetValue<int>("erp_customitemfrom", 0);
                                                 hobjchild["erp_customitemname"] = hsave.GetValue<string>("erp_customitemname", "");
                                             }
-                                            if (shtype == 3 || shtype == 2)
+                                            if (type == 3 || type == 2)
                                             {
                                                 isin = true;
                                             }
@@ -254,7 +253,7 @@ namespace WmsTransfer.BaseSetting
                                     }
                                 }
 
-                                if (((shtype == 1 || shtype == 3) && !isin) || (shtype == 2 && isin))
+                                if (((type == 1 || type == 3) && !isin) || (type == 2 && isin))
                                 {
                                     resultList.Add(hobjchild);
                                 }
@@ -269,14 +268,13 @@ namespace WmsTransfer.BaseSetting
 
                             if (savelist != null && savelist.Count > 0)
                             {
-                                foreach (IHashObject itemsave in savelist)
+                                foreach (IHashObject hsave in savelist)
                                 {
-                                    IHashObject hsave = itemsave;
                                     // The row has no skuid here, so it matches only a saved link
                                     // whose skuid is also empty or missing.
                                     if ((hobjchild.GetValue<string>("ptypeid", "") == hsave.GetValue<string>("ptypeid", "")) && (hobjchild.GetValue<string>("skuid", "") == hsave.GetValue<string>("skuid", "")))
                                     {
-                                        if (shtype == 1 || shtype == 2)
+                                        if (type == 1 || type == 2)
                                         {
                                             hobjchild["erp_typeid"] = hsave.GetValue<string>("erp_typeid", "");
                                             hobjchild["erp_usercode"] = hsave.GetValue<string>("erp_usercode", "");
@@ -291,7 +289,7 @@ namespace WmsTransfer.BaseSetting
                                             hobjchild["erp_customitemfrom"] = hsave.GetValue<int>("erp_customitemfrom", 0);
                                             hobjchild["erp_customitemname"] = hsave.GetValue<string>("erp_customitemname", "");
                                         }
-                                        if (shtype == 3 || shtype == 2)
+                                        if (type == 3 || type == 2)
                                         {
                                             isin = true;
                                         }
@@ -301,7 +299,7 @@ namespace WmsTransfer.BaseSetting
                                 }
                             }
 
-                            if (((shtype == 1 || shtype == 3) && !isin) || (shtype == 2 && isin))
+                            if (((type == 1 || type == 3) && !isin) || (type == 2 && isin))
                             {
                                 resultList.Add(hobjchild);
                             }
