@@ -17,8 +17,7 @@ namespace smsSendLib
         public static int ConvertDateTimeInt(System.DateTime time)
         {
             System.DateTime startTime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
-            int t = (int)(time - startTime).TotalSeconds;
-            return t;
+            return (int)(time - startTime).TotalSeconds;
         }
 
 
