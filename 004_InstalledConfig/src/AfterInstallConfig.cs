@@ -100,9 +100,9 @@ namespace InstalledConfig
 
                 }
 
-                FileVersionInfo v = FileVersionInfo.GetVersionInfo(w3wpExe);
+                FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(w3wpExe);
 
-                int iisVersion = v.FileMajorPart;
+                int iisVersion = versionInfo.FileMajorPart;
 
                 ServerManager sm = new ServerManager();
 
@@ -136,17 +136,17 @@ namespace InstalledConfig
 
                     // The location path assumes the application under Default Web Site has the
                     // same name as its pool.
-                    ConfigurationSection authenticationSection = config.GetSection("system.webServer/asp",
+                    ConfigurationSection aspSection = config.GetSection("system.webServer/asp",
 
                         string.Format("Default Web Site/{0}", typename));
 
  
 
-                    ConfigurationAttribute adminEnabledAttribute = authenticationSection.GetAttribute("enableParentPaths");
+                    ConfigurationAttribute enableParentPathsAttribute = aspSection.GetAttribute("enableParentPaths");
 
  
 
-                    adminEnabledAttribute.Value = true;
+                    enableParentPathsAttribute.Value = true;
 
                 }
 
@@ -190,9 +190,9 @@ namespace InstalledConfig
 
                 }
 
-                FileVersionInfo v = FileVersionInfo.GetVersionInfo(w3wpExe);
+                FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(w3wpExe);
 
-                int iisVersion = v.FileMajorPart;
+                int iisVersion = versionInfo.FileMajorPart;
 
                 Utils.WriteErrorLog(string.Format("SetIISPoolIdentity iisVersion：{0}", iisVersion.ToString()));
 
