@@ -17,7 +17,7 @@ namespace ElreRia.ConfigGuide
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HHTOP));
             this.bgwWorker = new System.ComponentModel.BackgroundWorker();
-            this.messageLabel1 = new MessageLabel();
+            this.lblMessage = new MessageLabel();
             this.marquee1 = new Marquee();
             this.SuspendLayout();
             // 
@@ -25,13 +25,13 @@ namespace ElreRia.ConfigGuide
             // 
             this.bgwWorker.WorkerReportsProgress = true;
             // 
-            // messageLabel1
+            // lblMessage
             // 
-            this.messageLabel1.Location = new System.Drawing.Point(5, 28);
-            this.messageLabel1.Name = "messageLabel1";
-            this.messageLabel1.Size = new System.Drawing.Size(406, 23);
-            this.messageLabel1.TabIndex = 8;
-            this.messageLabel1.TextColor = System.Drawing.Color.Black;
+            this.lblMessage.Location = new System.Drawing.Point(5, 28);
+            this.lblMessage.Name = "lblMessage";
+            this.lblMessage.Size = new System.Drawing.Size(406, 23);
+            this.lblMessage.TabIndex = 8;
+            this.lblMessage.TextColor = System.Drawing.Color.Black;
             // 
             // marquee1
             // 
@@ -47,7 +47,7 @@ namespace ElreRia.ConfigGuide
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(415, 110);
-            this.Controls.Add(this.messageLabel1);
+            this.Controls.Add(this.lblMessage);
             this.Controls.Add(this.marquee1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
@@ -59,7 +59,7 @@ namespace ElreRia.ConfigGuide
         }
 
         private Marquee marquee1;
-        private MessageLabel messageLabel1;
+        private MessageLabel lblMessage;
         private System.ComponentModel.BackgroundWorker bgwWorker;
     }
 }

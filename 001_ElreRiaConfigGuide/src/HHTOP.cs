@@ -56,7 +56,7 @@ namespace ElreRia.ConfigGuide
        
         private void frmMain_Load(object sender, EventArgs e)
         {
-            this.messageLabel1.Text = "正在配置" + productName + "...";
+            this.lblMessage.Text = "正在配置" + productName + "...";
             this.marquee1.Start();
             this.bgwWorker.RunWorkerAsync();
         }
@@ -302,7 +302,7 @@ namespace ElreRia.ConfigGuide
 
         private void ShowMessage(string message)
         {
-            this.messageLabel1.Text = message;
+            this.lblMessage.Text = message;
             Thread.Sleep(400);
         }
 

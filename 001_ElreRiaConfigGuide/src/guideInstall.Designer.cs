@@ -17,7 +17,7 @@ namespace ElreRia.ConfigGuide
         {
             this.bgwWorker = new System.ComponentModel.BackgroundWorker();
             this.lblMessage = new MessageLabel();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblConfiguring = new System.Windows.Forms.Label();
             this.marquee1 = new Marquee();
             this.SuspendLayout();
             // 
@@ -33,14 +33,14 @@ namespace ElreRia.ConfigGuide
             this.lblMessage.TabIndex = 1;
             this.lblMessage.TextColor = System.Drawing.Color.Black;
             // 
-            // label1
+            // lblConfiguring
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(19, 58);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(191, 12);
-            this.label1.TabIndex = 2;
-            this.label1.Text = "正在配置 管家婆分销ERP A82011R1";
+            this.lblConfiguring.AutoSize = true;
+            this.lblConfiguring.Location = new System.Drawing.Point(19, 58);
+            this.lblConfiguring.Name = "lblConfiguring";
+            this.lblConfiguring.Size = new System.Drawing.Size(191, 12);
+            this.lblConfiguring.TabIndex = 2;
+            this.lblConfiguring.Text = "正在配置 管家婆分销ERP A82011R1";
             // 
             // marquee1
             // 
@@ -56,7 +56,7 @@ namespace ElreRia.ConfigGuide
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.marquee1);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblConfiguring);
             this.Controls.Add(this.lblMessage);
             this.Name = "guideInstall";
             this.Size = new System.Drawing.Size(442, 233);
@@ -66,7 +66,7 @@ namespace ElreRia.ConfigGuide
 
         private System.ComponentModel.BackgroundWorker bgwWorker;
         private MessageLabel lblMessage;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblConfiguring;
         private Marquee marquee1;
     }
 }

@@ -15,19 +15,19 @@ namespace ElreRia.ConfigGuide
 
         private void InitializeComponent()
         {
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblDatabaseName = new System.Windows.Forms.Label();
             this.txtDatabaseName = new System.Windows.Forms.TextBox();
             this.bgwWorker = new System.ComponentModel.BackgroundWorker();
             this.SuspendLayout();
             // 
-            // label1
+            // lblDatabaseName
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(24, 64);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(65, 12);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "数据库名：";
+            this.lblDatabaseName.AutoSize = true;
+            this.lblDatabaseName.Location = new System.Drawing.Point(24, 64);
+            this.lblDatabaseName.Name = "lblDatabaseName";
+            this.lblDatabaseName.Size = new System.Drawing.Size(65, 12);
+            this.lblDatabaseName.TabIndex = 0;
+            this.lblDatabaseName.Text = "数据库名：";
             // 
             // txtDatabaseName
             // 
@@ -47,14 +47,14 @@ namespace ElreRia.ConfigGuide
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.txtDatabaseName);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblDatabaseName);
             this.Name = "guideInstanceName";
             this.Size = new System.Drawing.Size(442, 233);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblDatabaseName;
         private System.Windows.Forms.TextBox txtDatabaseName;
         private System.ComponentModel.BackgroundWorker bgwWorker;
     }
