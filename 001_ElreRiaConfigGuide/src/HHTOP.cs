@@ -22,7 +22,7 @@ namespace ElreRia.ConfigGuide
     public partial class HHTOP : Form
     {
         private string productName="智联辉煌POSAPI";
-        private string vritualName = "HHPosApi";
+        private string virtualName = "HHPosApi";
         private string erroMessage = string.Empty;
         public HHTOP()
         {
@@ -42,7 +42,7 @@ namespace ElreRia.ConfigGuide
             this.args = args;
              if(args.Length>0)
             {
-                vritualName = args[0];
+                virtualName = args[0];
             }
              this.ControlBox = false;
              FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -101,7 +101,7 @@ namespace ElreRia.ConfigGuide
             System.Threading.Thread.Sleep(3000);
 
             this.bgwWorker.ReportProgress(20);
-            this.InstallVritualDirectory();
+            this.InstallVirtualDirectory();
             System.Threading.Thread.Sleep(1000);
 
             this.bgwWorker.ReportProgress(30);
@@ -339,16 +339,16 @@ namespace ElreRia.ConfigGuide
         /// 安装虚拟目录
         /// </summary>
         /// <returns></returns>
-        private bool InstallVritualDirectory()
+        private bool InstallVirtualDirectory()
         {
-            DeleteVritualDirectory();
+            DeleteVirtualDirectory();
             string t = Utilities.GetSysToolFolder();
             string ncarpaPath = Path.Combine(t, "ncarpa.exe");
             try
             {
                 Process process = new Process();
                 process.StartInfo.FileName = ncarpaPath;
-                process.StartInfo.Arguments = string.Format("\"{0}\" \"{1}\" \"{2}\" \"{3}\"", vritualName, Utilities.GetProgramFolder(),"-version", "v4.0.30319");
+                process.StartInfo.Arguments = string.Format("\"{0}\" \"{1}\" \"{2}\" \"{3}\"", virtualName, Utilities.GetProgramFolder(),"-version", "v4.0.30319");
                 process.StartInfo.UseShellExecute = false;
                 process.StartInfo.CreateNoWindow = true;
                 process.StartInfo.RedirectStandardOutput = true;
@@ -376,7 +376,7 @@ namespace ElreRia.ConfigGuide
           
         }
 
-        private bool DeleteVritualDirectory()
+        private bool DeleteVirtualDirectory()
         {
             string t = Utilities.GetSysToolFolder();
             string  deletevdPath= Path.Combine(t, "deletevd.bat");

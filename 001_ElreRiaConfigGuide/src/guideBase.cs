@@ -120,7 +120,7 @@ namespace ElreRia.ConfigGuide
 
         #region private member:
         //写入异常信息
-        protected static void InstallExcetipn(string msg)
+        protected static void InstallException(string msg)
         {
            string appFolder = Utilities .GetApplicationFolder ();
            // The date part of the file name comes from the current culture's short date, so each

@@ -88,7 +88,7 @@ namespace ElreRia.ConfigGuide
 
             bgwWorker.ReportProgress(30);
             //安装虚拟目录
-            this.InstallInfo.locationStatus = InstallVritualDirectory();
+            this.InstallInfo.locationStatus = InstallVirtualDirectory();
 
             if (!ModifyEditionType())
                 this.InstallInfo.databaseErrorMessage += "设置版本失败！";
@@ -124,9 +124,9 @@ namespace ElreRia.ConfigGuide
             //安装数据库的目录
             string dbFileName = Path.Combine(appLocation, @"Database\");
             
-            guideBase.InstallExcetipn("appLocation的路径为:" + appLocation + "\r\n");
-            guideBase.InstallExcetipn("dbPath的路径为:" + dbPath + "\r\n");
-            guideBase.InstallExcetipn("dbFileName的路径为:" + dbFileName + "\r\n");
+            guideBase.InstallException("appLocation的路径为:" + appLocation + "\r\n");
+            guideBase.InstallException("dbPath的路径为:" + dbPath + "\r\n");
+            guideBase.InstallException("dbFileName的路径为:" + dbFileName + "\r\n");
             
             //数据库备份文件是否存在
             if (!File.Exists(dbPath))
@@ -143,9 +143,9 @@ namespace ElreRia.ConfigGuide
             }
             catch (Exception ex)
             {
-                guideBase.InstallExcetipn("安装的过程中出现如下错误:(Message)" + ex.Message + "\r\n");
-                guideBase.InstallExcetipn("安装的过程中出现如下错误:(Source)" + ex.Source + "\r\n");
-                guideBase.InstallExcetipn("安装的过程中出现如下错误:(StackTrace)" + ex.StackTrace + "\r\n");
+                guideBase.InstallException("安装的过程中出现如下错误:(Message)" + ex.Message + "\r\n");
+                guideBase.InstallException("安装的过程中出现如下错误:(Source)" + ex.Source + "\r\n");
+                guideBase.InstallException("安装的过程中出现如下错误:(StackTrace)" + ex.StackTrace + "\r\n");
                 return false;
             }
         }
@@ -254,10 +254,10 @@ namespace ElreRia.ConfigGuide
             }
             catch (Exception ex)
             {
-                guideBase.InstallExcetipn(ex.Message + "\r\n");
-                guideBase.InstallExcetipn(ex.Source + "\r\n");
-                guideBase.InstallExcetipn(ex.StackTrace + "\r\n");
-                guideBase.InstallExcetipn(ex.TargetSite + "\r\n");
+                guideBase.InstallException(ex.Message + "\r\n");
+                guideBase.InstallException(ex.Source + "\r\n");
+                guideBase.InstallException(ex.StackTrace + "\r\n");
+                guideBase.InstallException(ex.TargetSite + "\r\n");
                 this.InstallInfo.databaseErrorMessage = "附加数据数失败，请手工附加数据库";
                 flag = false;
             }
@@ -384,10 +384,10 @@ namespace ElreRia.ConfigGuide
             }
             catch (Exception ex)
             {
-                guideBase.InstallExcetipn(ex.Message + "\r\n");
-                guideBase.InstallExcetipn(ex.Source + "\r\n");
-                guideBase.InstallExcetipn(ex.StackTrace + "\r\n");
-                guideBase.InstallExcetipn(ex.TargetSite + "\r\n");
+                guideBase.InstallException(ex.Message + "\r\n");
+                guideBase.InstallException(ex.Source + "\r\n");
+                guideBase.InstallException(ex.StackTrace + "\r\n");
+                guideBase.InstallException(ex.TargetSite + "\r\n");
                 this.InstallInfo.databaseErrorMessage = "附加数据数失败，请手工附加数据库";
                 return false;
             }
@@ -517,7 +517,7 @@ namespace ElreRia.ConfigGuide
         /// Runs the configuration tool with the virtual directory name, the program folder and
         /// -repair. Both paths are quoted so that spaces survive.
         /// </summary>
-        private bool InstallVritualDirectory()
+        private bool InstallVirtualDirectory()
         {
             string toolDir = Utilities.GetSysToolFolder();
             string configurationToolLocation = Path.Combine(toolDir, "ncarpa.exe");
