@@ -30,7 +30,7 @@ namespace ElreRia.ConfigGuide
             this.ControlBox = false;
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.bgwWorker.WorkerSupportsCancellation = true;
-            this.Load += new System.EventHandler(this.frmMain_Load);
+            this.Load += new System.EventHandler(this.HHTOP_Load);
             this.bgwWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwWorker_DoWork);
             this.bgwWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwWorker_RunWorkerCompleted);
             this.bgwWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bgwWorker_ProgressChanged);
@@ -47,14 +47,14 @@ namespace ElreRia.ConfigGuide
              this.ControlBox = false;
              FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.bgwWorker.WorkerSupportsCancellation = true;
-            this.Load += new System.EventHandler(this.frmMain_Load);
+            this.Load += new System.EventHandler(this.HHTOP_Load);
             this.bgwWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwWorker_DoWork);
             this.bgwWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwWorker_RunWorkerCompleted);
             this.bgwWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bgwWorker_ProgressChanged);
         }
 
        
-        private void frmMain_Load(object sender, EventArgs e)
+        private void HHTOP_Load(object sender, EventArgs e)
         {
             this.lblMessage.Text = "正在配置" + productName + "...";
             this.marquee1.Start();
