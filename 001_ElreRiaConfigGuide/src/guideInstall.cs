@@ -161,7 +161,7 @@ namespace ElreRia.ConfigGuide
             //数据库文件位置
             string dbPath = Path.Combine(appLocation, @"SysTools\A8_Data.bak");
             //安装数据库的目录
-            string dbFileName = Path.Combine(appLocation, @"Database");
+            string dbFolder = Path.Combine(appLocation, @"Database");
             
             //数据库备份文件是否存在
             if (!File.Exists(dbPath))
@@ -173,13 +173,13 @@ namespace ElreRia.ConfigGuide
             
             try
             {
-                bool flag = false;
+                bool success = false;
                 // When overwrite is chosen, the existing database is dropped first. A failed drop
                 // stops the install here.
                 if (this.InstallInfo.overwriteDatabase)
                 {
-                    flag = DeleteDatabase();
-                    if (!flag)
+                    success = DeleteDatabase();
+                    if (!success)
                     {
                         return false; 
                     }
@@ -191,11 +191,11 @@ namespace ElreRia.ConfigGuide
                 {
                     return false;
                 }                              
-                flag = AttachDatabase(dbPath, dbFileName);
+                success = AttachDatabase(dbPath, dbFolder);
                 // Runs whether or not the restore succeeded. Its SMO lookups sit outside its own
                 // try, so a connection failure there lands in the catch below and returns false.
                 CheckProduceIsExit();
-                return flag;
+                return success;
             }
             catch
             {
@@ -210,7 +210,7 @@ namespace ElreRia.ConfigGuide
         /// </summary>
         private bool AttachDatabase(string dbbakName, string datapath) 
         {
-            bool flag = true;
+            bool success = true;
             try
             {
                 SQLHelper helper = new SQLHelper(this.InstallInfo.databaseServer, this.InstallInfo.userName, this.InstallInfo.password, "master");
@@ -249,7 +249,7 @@ namespace ElreRia.ConfigGuide
                     // REPLACE lets the restore overwrite an existing database of the same name.
                     sb.Append(".ldf',replace");
                     helper.ExcuteNonSql(sb.ToString()); 
-                    flag = true;
+                    success = true;
                 }
             }
             catch (Exception ex)
@@ -259,9 +259,9 @@ namespace ElreRia.ConfigGuide
                 guideBase.InstallException(ex.StackTrace + "\r\n");
                 guideBase.InstallException(ex.TargetSite + "\r\n");
                 this.InstallInfo.databaseErrorMessage = "附加数据数失败，请手工附加数据库";
-                flag = false;
+                success = false;
             }
-            return flag;
+            return success;
         }
 
         //检查存储过程以及表格
@@ -274,17 +274,17 @@ namespace ElreRia.ConfigGuide
             Server srv = new Server(srvConnection);
             Database db = srv.Databases["master"];
             Table table = db.Tables["RWXsysadmin"];
-            StoredProcedure storeprocedure=db.StoredProcedures["GP_ZTSelect"];
-            StoredProcedure storeprocedure1 = db.StoredProcedures["GP_ClearProcess"];
+            StoredProcedure ztSelectProcedure=db.StoredProcedures["GP_ZTSelect"];
+            StoredProcedure clearProcessProcedure = db.StoredProcedures["GP_ClearProcess"];
             try
             {
                 
                 SQLHelper helper = new SQLHelper(this.InstallInfo.databaseServer, this.InstallInfo.userName, this.InstallInfo.password, "master");
                 string sql = " select count(0) as rowscount from sysobjects where xtype='u' and (name='RWXsysadmin') ";
                 // Exactly one user table with this name means it already exists.
-                bool rowcount = helper.ExcuteDSSql(sql).Tables[0].Rows[0]["rowscount"].ToString() == "1" ? true : false;
+                bool tableExists = helper.ExcuteDSSql(sql).Tables[0].Rows[0]["rowscount"].ToString() == "1" ? true : false;
                 //判断表是否存在
-                if (!rowcount)
+                if (!tableExists)
                 {
                     sql = "CREATE TABLE [dbo].[RWXsysadmin]([Password] [varchar](100) NULL,[Version] [varchar](100)  NULL,[loginMode] [int] DEFAULT(1))";
                     helper.ExcuteNonSql(sql);
@@ -313,13 +313,13 @@ namespace ElreRia.ConfigGuide
                     }
                 }
                 // Each procedure is dropped only if the lookup found it.
-                if (storeprocedure != null)//存储过程存在的情况下 
+                if (ztSelectProcedure != null)//存储过程存在的情况下 
                 {
-                    storeprocedure.Drop();
+                    ztSelectProcedure.Drop();
                 }
-                if (storeprocedure1 != null)//存储过程存在的情况下 
+                if (clearProcessProcedure != null)//存储过程存在的情况下 
                 {
-                    storeprocedure1.Drop();
+                    clearProcessProcedure.Drop();
                 } 
             }
             catch (Exception ex) {
@@ -335,15 +335,15 @@ namespace ElreRia.ConfigGuide
             ServerConnection srvConnection = new ServerConnection(this.InstallInfo.databaseServer, this.InstallInfo.userName, this.InstallInfo.password);
             Server srv = new Server(srvConnection);
             Database db = srv.Databases["msdb"];
-            StoredProcedure storeprocedure = db.StoredProcedures["AddAutoBackUP"];
-            StoredProcedure storeprocedure1 = db.StoredProcedures["InsertInfoJobAndPlan"];
-            if (storeprocedure != null)//存储过程存在的情况下 
+            StoredProcedure addAutoBackUpProcedure = db.StoredProcedures["AddAutoBackUP"];
+            StoredProcedure insertInfoJobAndPlanProcedure = db.StoredProcedures["InsertInfoJobAndPlan"];
+            if (addAutoBackUpProcedure != null)//存储过程存在的情况下 
             {
-                storeprocedure.Drop();
+                addAutoBackUpProcedure.Drop();
             }
-            if (storeprocedure1 != null)//存储过程存在的情况下 
+            if (insertInfoJobAndPlanProcedure != null)//存储过程存在的情况下 
             {
-                storeprocedure1.Drop();
+                insertInfoJobAndPlanProcedure.Drop();
             } 
         }
 
