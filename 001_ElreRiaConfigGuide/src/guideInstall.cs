@@ -282,7 +282,7 @@ namespace ElreRia.ConfigGuide
                 SQLHelper helper = new SQLHelper(this.InstallInfo.databaseServer, this.InstallInfo.userName, this.InstallInfo.password, "master");
                 string sql = " select count(0) as rowscount from sysobjects where xtype='u' and (name='RWXsysadmin') ";
                 // Exactly one user table with this name means it already exists.
-                bool tableExists = helper.ExcuteDSSql(sql).Tables[0].Rows[0]["rowscount"].ToString() == "1" ? true : false;
+                bool tableExists = helper.ExcuteDSSql(sql).Tables[0].Rows[0]["rowscount"].ToString() == "1";
                 //判断表是否存在
                 if (!tableExists)
                 {
@@ -305,11 +305,10 @@ namespace ElreRia.ConfigGuide
                 // none.
                 if (table != null)// 判断数据是否存在（只想数据存在的情况下） 
                 {
-                    SQLHelper helper2 = new SQLHelper(this.InstallInfo.databaseServer, this.InstallInfo.userName, this.InstallInfo.password, "master");
                     sql = "select * from RWXsysadmin where version='A8'";
-                    if (helper2.ExcuteDSSql(sql).Tables.Count > 0)
+                    if (helper.ExcuteDSSql(sql).Tables.Count > 0)
                     {
-                        helper2.ExcuteNonSql("delete from RWXsysadmin where version='A8'");
+                        helper.ExcuteNonSql("delete from RWXsysadmin where version='A8'");
                     }
                 }
                 // Each procedure is dropped only if the lookup found it.
