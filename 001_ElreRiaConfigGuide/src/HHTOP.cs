@@ -342,8 +342,8 @@ namespace ElreRia.ConfigGuide
         private bool InstallVirtualDirectory()
         {
             DeleteVirtualDirectory();
-            string t = Utilities.GetSysToolFolder();
-            string ncarpaPath = Path.Combine(t, "ncarpa.exe");
+            string toolDir = Utilities.GetSysToolFolder();
+            string ncarpaPath = Path.Combine(toolDir, "ncarpa.exe");
             try
             {
                 Process process = new Process();
@@ -378,8 +378,8 @@ namespace ElreRia.ConfigGuide
 
         private bool DeleteVirtualDirectory()
         {
-            string t = Utilities.GetSysToolFolder();
-            string  deletevdPath= Path.Combine(t, "deletevd.bat");
+            string toolDir = Utilities.GetSysToolFolder();
+            string  deletevdPath= Path.Combine(toolDir, "deletevd.bat");
             try
             {
                 Process process = new Process();
@@ -416,7 +416,7 @@ namespace ElreRia.ConfigGuide
             #endregion
 
             var os = Environment.OSVersion;
-            string Type = string.Empty;
+            string addressWidth = string.Empty;
             ConnectionOptions oConn = new ConnectionOptions();
             ManagementScope oMs = new ManagementScope("\\\\localhost", oConn);
             ObjectQuery oQuery = new ObjectQuery("select AddressWidth from Win32_Processor");
@@ -424,9 +424,9 @@ namespace ElreRia.ConfigGuide
             ManagementObjectCollection oReturnCollection = oSearcher.Get();
             foreach (ManagementObject mgtObject in oReturnCollection)
             {
-                Type = mgtObject["AddressWidth"].ToString();
+                addressWidth = mgtObject["AddressWidth"].ToString();
             }
-            switch (Type)
+            switch (addressWidth)
             {
                 case "32":
                     {
@@ -636,7 +636,7 @@ namespace ElreRia.ConfigGuide
         }
         public string Distinguish64or32System()
         {
-            string Type = string.Empty;
+            string addressWidth = string.Empty;
             ConnectionOptions oConn = new ConnectionOptions();
             ManagementScope oMs = new ManagementScope("\\\\localhost", oConn);
             ObjectQuery oQuery = new ObjectQuery("select AddressWidth from Win32_Processor");
@@ -645,10 +645,10 @@ namespace ElreRia.ConfigGuide
             ManagementObjectCollection oReturnCollection = oSearcher.Get();
             foreach (ManagementObject mgtObject in oReturnCollection)
             {
-                Type = mgtObject["AddressWidth"].ToString();
+                addressWidth = mgtObject["AddressWidth"].ToString();
             }
 
-            return Type;
+            return addressWidth;
         }
 
         /// <summary>
