@@ -129,7 +129,7 @@ namespace ElreRia.ConfigGuide
 
             foreach (ServiceController s in services)
             {
-                if (s.ServiceName.ToString().ToUpper() == "W3SVC")
+                if (s.ServiceName.ToUpper() == "W3SVC")
                 {
                     isExists = true;
                 }
@@ -274,16 +274,16 @@ namespace ElreRia.ConfigGuide
                     ShowMessage("正在检查IIS配置...");
                     break;
                 case 20:
-                    ShowMessage("正在安装虚拟目录..."); ;
+                    ShowMessage("正在安装虚拟目录...");
                     break;
                 case 30:
-                    ShowMessage("正在设置目录权限..."); ;
+                    ShowMessage("正在设置目录权限...");
                     break;
                 case 40:
-                    ShowMessage("正在启动Asp.net服务..."); ;
+                    ShowMessage("正在启动Asp.net服务...");
                     break;
                 case 50:
-                    ShowMessage("正在设置IE配置..."); ;
+                    ShowMessage("正在设置IE配置...");
                     break;
                 case 60:
                     ShowMessage("配置完成..."); 
@@ -415,7 +415,6 @@ namespace ElreRia.ConfigGuide
             AddFileSecurity(tempPath, "Everyone", FileSystemRights.Modify, AccessControlType.Allow);
             #endregion
 
-            var os = Environment.OSVersion;
             string addressWidth = string.Empty;
             ConnectionOptions oConn = new ConnectionOptions();
             ManagementScope oMs = new ManagementScope("\\\\localhost", oConn);
