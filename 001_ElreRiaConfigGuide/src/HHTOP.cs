@@ -22,7 +22,7 @@ namespace ElreRia.ConfigGuide
     public partial class HHTOP : Form
     {
         private string productName="智联辉煌POSAPI";
-        private string vritualName = "HHPosApi";
+        private string virtualName = "HHPosApi";
         private string erroMessage = string.Empty;
         public HHTOP()
         {
@@ -30,7 +30,7 @@ namespace ElreRia.ConfigGuide
             this.ControlBox = false;
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.bgwWorker.WorkerSupportsCancellation = true;
-            this.Load += new System.EventHandler(this.frmMain_Load);
+            this.Load += new System.EventHandler(this.HHTOP_Load);
             this.bgwWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwWorker_DoWork);
             this.bgwWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwWorker_RunWorkerCompleted);
             this.bgwWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bgwWorker_ProgressChanged);
@@ -42,21 +42,21 @@ namespace ElreRia.ConfigGuide
             this.args = args;
              if(args.Length>0)
             {
-                vritualName = args[0];
+                virtualName = args[0];
             }
              this.ControlBox = false;
              FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.bgwWorker.WorkerSupportsCancellation = true;
-            this.Load += new System.EventHandler(this.frmMain_Load);
+            this.Load += new System.EventHandler(this.HHTOP_Load);
             this.bgwWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwWorker_DoWork);
             this.bgwWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwWorker_RunWorkerCompleted);
             this.bgwWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bgwWorker_ProgressChanged);
         }
 
        
-        private void frmMain_Load(object sender, EventArgs e)
+        private void HHTOP_Load(object sender, EventArgs e)
         {
-            this.messageLabel1.Text = "正在配置" + productName + "...";
+            this.lblMessage.Text = "正在配置" + productName + "...";
             this.marquee1.Start();
             this.bgwWorker.RunWorkerAsync();
         }
@@ -101,7 +101,7 @@ namespace ElreRia.ConfigGuide
             System.Threading.Thread.Sleep(3000);
 
             this.bgwWorker.ReportProgress(20);
-            this.InstallVritualDirectory();
+            this.InstallVirtualDirectory();
             System.Threading.Thread.Sleep(1000);
 
             this.bgwWorker.ReportProgress(30);
@@ -129,7 +129,7 @@ namespace ElreRia.ConfigGuide
 
             foreach (ServiceController s in services)
             {
-                if (s.ServiceName.ToString().ToUpper() == "W3SVC")
+                if (s.ServiceName.ToUpper() == "W3SVC")
                 {
                     isExists = true;
                 }
@@ -274,16 +274,16 @@ namespace ElreRia.ConfigGuide
                     ShowMessage("正在检查IIS配置...");
                     break;
                 case 20:
-                    ShowMessage("正在安装虚拟目录..."); ;
+                    ShowMessage("正在安装虚拟目录...");
                     break;
                 case 30:
-                    ShowMessage("正在设置目录权限..."); ;
+                    ShowMessage("正在设置目录权限...");
                     break;
                 case 40:
-                    ShowMessage("正在启动Asp.net服务..."); ;
+                    ShowMessage("正在启动Asp.net服务...");
                     break;
                 case 50:
-                    ShowMessage("正在设置IE配置..."); ;
+                    ShowMessage("正在设置IE配置...");
                     break;
                 case 60:
                     ShowMessage("配置完成..."); 
@@ -302,7 +302,7 @@ namespace ElreRia.ConfigGuide
 
         private void ShowMessage(string message)
         {
-            this.messageLabel1.Text = message;
+            this.lblMessage.Text = message;
             Thread.Sleep(400);
         }
 
@@ -339,16 +339,16 @@ namespace ElreRia.ConfigGuide
         /// 安装虚拟目录
         /// </summary>
         /// <returns></returns>
-        private bool InstallVritualDirectory()
+        private bool InstallVirtualDirectory()
         {
-            DeleteVritualDirectory();
-            string t = Utilities.GetSysToolFolder();
-            string ncarpaPath = Path.Combine(t, "ncarpa.exe");
+            DeleteVirtualDirectory();
+            string toolDir = Utilities.GetSysToolFolder();
+            string ncarpaPath = Path.Combine(toolDir, "ncarpa.exe");
             try
             {
                 Process process = new Process();
                 process.StartInfo.FileName = ncarpaPath;
-                process.StartInfo.Arguments = string.Format("\"{0}\" \"{1}\" \"{2}\" \"{3}\"", vritualName, Utilities.GetProgramFolder(),"-version", "v4.0.30319");
+                process.StartInfo.Arguments = string.Format("\"{0}\" \"{1}\" \"{2}\" \"{3}\"", virtualName, Utilities.GetProgramFolder(),"-version", "v4.0.30319");
                 process.StartInfo.UseShellExecute = false;
                 process.StartInfo.CreateNoWindow = true;
                 process.StartInfo.RedirectStandardOutput = true;
@@ -376,10 +376,10 @@ namespace ElreRia.ConfigGuide
           
         }
 
-        private bool DeleteVritualDirectory()
+        private bool DeleteVirtualDirectory()
         {
-            string t = Utilities.GetSysToolFolder();
-            string  deletevdPath= Path.Combine(t, "deletevd.bat");
+            string toolDir = Utilities.GetSysToolFolder();
+            string  deletevdPath= Path.Combine(toolDir, "deletevd.bat");
             try
             {
                 Process process = new Process();
@@ -415,8 +415,7 @@ namespace ElreRia.ConfigGuide
             AddFileSecurity(tempPath, "Everyone", FileSystemRights.Modify, AccessControlType.Allow);
             #endregion
 
-            var os = Environment.OSVersion;
-            string Type = string.Empty;
+            string addressWidth = string.Empty;
             ConnectionOptions oConn = new ConnectionOptions();
             ManagementScope oMs = new ManagementScope("\\\\localhost", oConn);
             ObjectQuery oQuery = new ObjectQuery("select AddressWidth from Win32_Processor");
@@ -424,9 +423,9 @@ namespace ElreRia.ConfigGuide
             ManagementObjectCollection oReturnCollection = oSearcher.Get();
             foreach (ManagementObject mgtObject in oReturnCollection)
             {
-                Type = mgtObject["AddressWidth"].ToString();
+                addressWidth = mgtObject["AddressWidth"].ToString();
             }
-            switch (Type)
+            switch (addressWidth)
             {
                 case "32":
                     {
@@ -561,74 +560,74 @@ namespace ElreRia.ConfigGuide
                 RegistryKey zoneKey = Registry.CurrentUser.OpenSubKey(ZoneKeyPath, true);
                 if (zoneKey != null)
                 {  // 进行活动脚本的相关操作
-                    zoneKey.SetValue("1001", (int)1);
-                    zoneKey.SetValue("1004", (int)3);
-                    zoneKey.SetValue("1200", (int)0);
-                    zoneKey.SetValue("1201", (int)3);
-                    zoneKey.SetValue("1206", (int)3);
-                    zoneKey.SetValue("1207", (int)0);
-                    zoneKey.SetValue("1208", (int)0);
-                    zoneKey.SetValue("1209", (int)3);
-                    zoneKey.SetValue("120A", (int)3);
-                    zoneKey.SetValue("120B", (int)0);
-                    zoneKey.SetValue("1400", (int)0);
-                    zoneKey.SetValue("1402", (int)0);
-                    zoneKey.SetValue("1405", (int)0);
-                    zoneKey.SetValue("1406", (int)3);
-                    zoneKey.SetValue("1407", (int)1);
-                    zoneKey.SetValue("1408", (int)0);
-                    zoneKey.SetValue("1409", (int)0);
-                    zoneKey.SetValue("1601", (int)0);
-                    zoneKey.SetValue("1604", (int)0);
-                    zoneKey.SetValue("1605", (int)0);
-                    zoneKey.SetValue("1606", (int)0);
-                    zoneKey.SetValue("1607", (int)3);
-                    zoneKey.SetValue("1608", (int)0);
-                    zoneKey.SetValue("1609", (int)1);
-                    zoneKey.SetValue("160A", (int)0);
-                    zoneKey.SetValue("1800", (int)1);
-                    zoneKey.SetValue("1802", (int)0);
-                    zoneKey.SetValue("1803", (int)0);
-                    zoneKey.SetValue("1804", (int)1);
-                    zoneKey.SetValue("1806", (int)1);
-                    zoneKey.SetValue("1809", (int)0);
-                    zoneKey.SetValue("180B", (int)1);
-                    zoneKey.SetValue("1A00", (int)0x20000);
-                    zoneKey.SetValue("1A02", (int)0);
-                    zoneKey.SetValue("1A03", (int)0);
-                    zoneKey.SetValue("1A04", (int)3);
-                    zoneKey.SetValue("1A05", (int)1);
-                    zoneKey.SetValue("1A06", (int)0);
-                    zoneKey.SetValue("1A10", (int)1);
-                    zoneKey.SetValue("1C00", (int)0x10000);
-                    zoneKey.SetValue("2000", (int)0);
-                    zoneKey.SetValue("2001", (int)0);
-                    zoneKey.SetValue("2004", (int)0);
-                    zoneKey.SetValue("2005", (int)0);
-                    zoneKey.SetValue("2007", (int)0x10000);
-                    zoneKey.SetValue("2100", (int)0);
-                    zoneKey.SetValue("2101", (int)0);
-                    zoneKey.SetValue("2102", (int)3);
-                    zoneKey.SetValue("2103", (int)0);
-                    zoneKey.SetValue("2104", (int)0);
-                    zoneKey.SetValue("2105", (int)0);
-                    zoneKey.SetValue("2106", (int)0);
-                    zoneKey.SetValue("2200", (int)3);
-                    zoneKey.SetValue("2201", (int)3);
-                    zoneKey.SetValue("2300", (int)1);
-                    zoneKey.SetValue("2301", (int)0);
-                    zoneKey.SetValue("2400", (int)0);
-                    zoneKey.SetValue("2401", (int)0);
-                    zoneKey.SetValue("2402", (int)0);
-                    zoneKey.SetValue("2500", (int)0X0);
-                    zoneKey.SetValue("2600", (int)0);
-                    zoneKey.SetValue("2700", (int)0);
-                    zoneKey.SetValue("Flags", (int)0X47);
-                    zoneKey.SetValue("MinLevel", (int)0X10500);
-                    zoneKey.SetValue("CurrentLevel", (int)0X11000);
-                    zoneKey.SetValue("1803", (int)0);
-                    zoneKey.SetValue("1604", (int)0);
-                    zoneKey.SetValue("2200", (int)0);
+                    zoneKey.SetValue("1001", 1);
+                    zoneKey.SetValue("1004", 3);
+                    zoneKey.SetValue("1200", 0);
+                    zoneKey.SetValue("1201", 3);
+                    zoneKey.SetValue("1206", 3);
+                    zoneKey.SetValue("1207", 0);
+                    zoneKey.SetValue("1208", 0);
+                    zoneKey.SetValue("1209", 3);
+                    zoneKey.SetValue("120A", 3);
+                    zoneKey.SetValue("120B", 0);
+                    zoneKey.SetValue("1400", 0);
+                    zoneKey.SetValue("1402", 0);
+                    zoneKey.SetValue("1405", 0);
+                    zoneKey.SetValue("1406", 3);
+                    zoneKey.SetValue("1407", 1);
+                    zoneKey.SetValue("1408", 0);
+                    zoneKey.SetValue("1409", 0);
+                    zoneKey.SetValue("1601", 0);
+                    zoneKey.SetValue("1604", 0);
+                    zoneKey.SetValue("1605", 0);
+                    zoneKey.SetValue("1606", 0);
+                    zoneKey.SetValue("1607", 3);
+                    zoneKey.SetValue("1608", 0);
+                    zoneKey.SetValue("1609", 1);
+                    zoneKey.SetValue("160A", 0);
+                    zoneKey.SetValue("1800", 1);
+                    zoneKey.SetValue("1802", 0);
+                    zoneKey.SetValue("1803", 0);
+                    zoneKey.SetValue("1804", 1);
+                    zoneKey.SetValue("1806", 1);
+                    zoneKey.SetValue("1809", 0);
+                    zoneKey.SetValue("180B", 1);
+                    zoneKey.SetValue("1A00", 0x20000);
+                    zoneKey.SetValue("1A02", 0);
+                    zoneKey.SetValue("1A03", 0);
+                    zoneKey.SetValue("1A04", 3);
+                    zoneKey.SetValue("1A05", 1);
+                    zoneKey.SetValue("1A06", 0);
+                    zoneKey.SetValue("1A10", 1);
+                    zoneKey.SetValue("1C00", 0x10000);
+                    zoneKey.SetValue("2000", 0);
+                    zoneKey.SetValue("2001", 0);
+                    zoneKey.SetValue("2004", 0);
+                    zoneKey.SetValue("2005", 0);
+                    zoneKey.SetValue("2007", 0x10000);
+                    zoneKey.SetValue("2100", 0);
+                    zoneKey.SetValue("2101", 0);
+                    zoneKey.SetValue("2102", 3);
+                    zoneKey.SetValue("2103", 0);
+                    zoneKey.SetValue("2104", 0);
+                    zoneKey.SetValue("2105", 0);
+                    zoneKey.SetValue("2106", 0);
+                    zoneKey.SetValue("2200", 3);
+                    zoneKey.SetValue("2201", 3);
+                    zoneKey.SetValue("2300", 1);
+                    zoneKey.SetValue("2301", 0);
+                    zoneKey.SetValue("2400", 0);
+                    zoneKey.SetValue("2401", 0);
+                    zoneKey.SetValue("2402", 0);
+                    zoneKey.SetValue("2500", 0X0);
+                    zoneKey.SetValue("2600", 0);
+                    zoneKey.SetValue("2700", 0);
+                    zoneKey.SetValue("Flags", 0X47);
+                    zoneKey.SetValue("MinLevel", 0X10500);
+                    zoneKey.SetValue("CurrentLevel", 0X11000);
+                    zoneKey.SetValue("1803", 0);
+                    zoneKey.SetValue("1604", 0);
+                    zoneKey.SetValue("2200", 0);
                 }
             }
 
@@ -636,7 +635,7 @@ namespace ElreRia.ConfigGuide
         }
         public string Distinguish64or32System()
         {
-            string Type = string.Empty;
+            string addressWidth = string.Empty;
             ConnectionOptions oConn = new ConnectionOptions();
             ManagementScope oMs = new ManagementScope("\\\\localhost", oConn);
             ObjectQuery oQuery = new ObjectQuery("select AddressWidth from Win32_Processor");
@@ -645,10 +644,10 @@ namespace ElreRia.ConfigGuide
             ManagementObjectCollection oReturnCollection = oSearcher.Get();
             foreach (ManagementObject mgtObject in oReturnCollection)
             {
-                Type = mgtObject["AddressWidth"].ToString();
+                addressWidth = mgtObject["AddressWidth"].ToString();
             }
 
-            return Type;
+            return addressWidth;
         }
 
         /// <summary>

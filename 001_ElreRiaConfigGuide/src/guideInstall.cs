@@ -88,7 +88,7 @@ namespace ElreRia.ConfigGuide
 
             bgwWorker.ReportProgress(30);
             //安装虚拟目录
-            this.InstallInfo.locationStatus = InstallVritualDirectory();
+            this.InstallInfo.locationStatus = InstallVirtualDirectory();
 
             if (!ModifyEditionType())
                 this.InstallInfo.databaseErrorMessage += "设置版本失败！";
@@ -124,9 +124,9 @@ namespace ElreRia.ConfigGuide
             //安装数据库的目录
             string dbFileName = Path.Combine(appLocation, @"Database\");
             
-            guideBase.InstallExcetipn("appLocation的路径为:" + appLocation + "\r\n");
-            guideBase.InstallExcetipn("dbPath的路径为:" + dbPath + "\r\n");
-            guideBase.InstallExcetipn("dbFileName的路径为:" + dbFileName + "\r\n");
+            guideBase.InstallException("appLocation的路径为:" + appLocation + "\r\n");
+            guideBase.InstallException("dbPath的路径为:" + dbPath + "\r\n");
+            guideBase.InstallException("dbFileName的路径为:" + dbFileName + "\r\n");
             
             //数据库备份文件是否存在
             if (!File.Exists(dbPath))
@@ -143,9 +143,9 @@ namespace ElreRia.ConfigGuide
             }
             catch (Exception ex)
             {
-                guideBase.InstallExcetipn("安装的过程中出现如下错误:(Message)" + ex.Message + "\r\n");
-                guideBase.InstallExcetipn("安装的过程中出现如下错误:(Source)" + ex.Source + "\r\n");
-                guideBase.InstallExcetipn("安装的过程中出现如下错误:(StackTrace)" + ex.StackTrace + "\r\n");
+                guideBase.InstallException("安装的过程中出现如下错误:(Message)" + ex.Message + "\r\n");
+                guideBase.InstallException("安装的过程中出现如下错误:(Source)" + ex.Source + "\r\n");
+                guideBase.InstallException("安装的过程中出现如下错误:(StackTrace)" + ex.StackTrace + "\r\n");
                 return false;
             }
         }
@@ -161,7 +161,7 @@ namespace ElreRia.ConfigGuide
             //数据库文件位置
             string dbPath = Path.Combine(appLocation, @"SysTools\A8_Data.bak");
             //安装数据库的目录
-            string dbFileName = Path.Combine(appLocation, @"Database");
+            string dbFolder = Path.Combine(appLocation, @"Database");
             
             //数据库备份文件是否存在
             if (!File.Exists(dbPath))
@@ -173,13 +173,13 @@ namespace ElreRia.ConfigGuide
             
             try
             {
-                bool flag = false;
+                bool success = false;
                 // When overwrite is chosen, the existing database is dropped first. A failed drop
                 // stops the install here.
                 if (this.InstallInfo.overwriteDatabase)
                 {
-                    flag = DeleteDatabase();
-                    if (!flag)
+                    success = DeleteDatabase();
+                    if (!success)
                     {
                         return false; 
                     }
@@ -191,11 +191,11 @@ namespace ElreRia.ConfigGuide
                 {
                     return false;
                 }                              
-                flag = AttachDatabase(dbPath, dbFileName);
+                success = AttachDatabase(dbPath, dbFolder);
                 // Runs whether or not the restore succeeded. Its SMO lookups sit outside its own
                 // try, so a connection failure there lands in the catch below and returns false.
                 CheckProduceIsExit();
-                return flag;
+                return success;
             }
             catch
             {
@@ -210,7 +210,7 @@ namespace ElreRia.ConfigGuide
         /// </summary>
         private bool AttachDatabase(string dbbakName, string datapath) 
         {
-            bool flag = true;
+            bool success = true;
             try
             {
                 SQLHelper helper = new SQLHelper(this.InstallInfo.databaseServer, this.InstallInfo.userName, this.InstallInfo.password, "master");
@@ -249,19 +249,19 @@ namespace ElreRia.ConfigGuide
                     // REPLACE lets the restore overwrite an existing database of the same name.
                     sb.Append(".ldf',replace");
                     helper.ExcuteNonSql(sb.ToString()); 
-                    flag = true;
+                    success = true;
                 }
             }
             catch (Exception ex)
             {
-                guideBase.InstallExcetipn(ex.Message + "\r\n");
-                guideBase.InstallExcetipn(ex.Source + "\r\n");
-                guideBase.InstallExcetipn(ex.StackTrace + "\r\n");
-                guideBase.InstallExcetipn(ex.TargetSite + "\r\n");
+                guideBase.InstallException(ex.Message + "\r\n");
+                guideBase.InstallException(ex.Source + "\r\n");
+                guideBase.InstallException(ex.StackTrace + "\r\n");
+                guideBase.InstallException(ex.TargetSite + "\r\n");
                 this.InstallInfo.databaseErrorMessage = "附加数据数失败，请手工附加数据库";
-                flag = false;
+                success = false;
             }
-            return flag;
+            return success;
         }
 
         //检查存储过程以及表格
@@ -274,17 +274,17 @@ namespace ElreRia.ConfigGuide
             Server srv = new Server(srvConnection);
             Database db = srv.Databases["master"];
             Table table = db.Tables["RWXsysadmin"];
-            StoredProcedure storeprocedure=db.StoredProcedures["GP_ZTSelect"];
-            StoredProcedure storeprocedure1 = db.StoredProcedures["GP_ClearProcess"];
+            StoredProcedure ztSelectProcedure=db.StoredProcedures["GP_ZTSelect"];
+            StoredProcedure clearProcessProcedure = db.StoredProcedures["GP_ClearProcess"];
             try
             {
                 
                 SQLHelper helper = new SQLHelper(this.InstallInfo.databaseServer, this.InstallInfo.userName, this.InstallInfo.password, "master");
                 string sql = " select count(0) as rowscount from sysobjects where xtype='u' and (name='RWXsysadmin') ";
                 // Exactly one user table with this name means it already exists.
-                bool rowcount = helper.ExcuteDSSql(sql).Tables[0].Rows[0]["rowscount"].ToString() == "1" ? true : false;
+                bool tableExists = helper.ExcuteDSSql(sql).Tables[0].Rows[0]["rowscount"].ToString() == "1";
                 //判断表是否存在
-                if (!rowcount)
+                if (!tableExists)
                 {
                     sql = "CREATE TABLE [dbo].[RWXsysadmin]([Password] [varchar](100) NULL,[Version] [varchar](100)  NULL,[loginMode] [int] DEFAULT(1))";
                     helper.ExcuteNonSql(sql);
@@ -305,21 +305,20 @@ namespace ElreRia.ConfigGuide
                 // none.
                 if (table != null)// 判断数据是否存在（只想数据存在的情况下） 
                 {
-                    SQLHelper helper2 = new SQLHelper(this.InstallInfo.databaseServer, this.InstallInfo.userName, this.InstallInfo.password, "master");
                     sql = "select * from RWXsysadmin where version='A8'";
-                    if (helper2.ExcuteDSSql(sql).Tables.Count > 0)
+                    if (helper.ExcuteDSSql(sql).Tables.Count > 0)
                     {
-                        helper2.ExcuteNonSql("delete from RWXsysadmin where version='A8'");
+                        helper.ExcuteNonSql("delete from RWXsysadmin where version='A8'");
                     }
                 }
                 // Each procedure is dropped only if the lookup found it.
-                if (storeprocedure != null)//存储过程存在的情况下 
+                if (ztSelectProcedure != null)//存储过程存在的情况下 
                 {
-                    storeprocedure.Drop();
+                    ztSelectProcedure.Drop();
                 }
-                if (storeprocedure1 != null)//存储过程存在的情况下 
+                if (clearProcessProcedure != null)//存储过程存在的情况下 
                 {
-                    storeprocedure1.Drop();
+                    clearProcessProcedure.Drop();
                 } 
             }
             catch (Exception ex) {
@@ -335,15 +334,15 @@ namespace ElreRia.ConfigGuide
             ServerConnection srvConnection = new ServerConnection(this.InstallInfo.databaseServer, this.InstallInfo.userName, this.InstallInfo.password);
             Server srv = new Server(srvConnection);
             Database db = srv.Databases["msdb"];
-            StoredProcedure storeprocedure = db.StoredProcedures["AddAutoBackUP"];
-            StoredProcedure storeprocedure1 = db.StoredProcedures["InsertInfoJobAndPlan"];
-            if (storeprocedure != null)//存储过程存在的情况下 
+            StoredProcedure addAutoBackUpProcedure = db.StoredProcedures["AddAutoBackUP"];
+            StoredProcedure insertInfoJobAndPlanProcedure = db.StoredProcedures["InsertInfoJobAndPlan"];
+            if (addAutoBackUpProcedure != null)//存储过程存在的情况下 
             {
-                storeprocedure.Drop();
+                addAutoBackUpProcedure.Drop();
             }
-            if (storeprocedure1 != null)//存储过程存在的情况下 
+            if (insertInfoJobAndPlanProcedure != null)//存储过程存在的情况下 
             {
-                storeprocedure1.Drop();
+                insertInfoJobAndPlanProcedure.Drop();
             } 
         }
 
@@ -384,10 +383,10 @@ namespace ElreRia.ConfigGuide
             }
             catch (Exception ex)
             {
-                guideBase.InstallExcetipn(ex.Message + "\r\n");
-                guideBase.InstallExcetipn(ex.Source + "\r\n");
-                guideBase.InstallExcetipn(ex.StackTrace + "\r\n");
-                guideBase.InstallExcetipn(ex.TargetSite + "\r\n");
+                guideBase.InstallException(ex.Message + "\r\n");
+                guideBase.InstallException(ex.Source + "\r\n");
+                guideBase.InstallException(ex.StackTrace + "\r\n");
+                guideBase.InstallException(ex.TargetSite + "\r\n");
                 this.InstallInfo.databaseErrorMessage = "附加数据数失败，请手工附加数据库";
                 return false;
             }
@@ -517,7 +516,7 @@ namespace ElreRia.ConfigGuide
         /// Runs the configuration tool with the virtual directory name, the program folder and
         /// -repair. Both paths are quoted so that spaces survive.
         /// </summary>
-        private bool InstallVritualDirectory()
+        private bool InstallVirtualDirectory()
         {
             string toolDir = Utilities.GetSysToolFolder();
             string configurationToolLocation = Path.Combine(toolDir, "ncarpa.exe");
