@@ -27,7 +27,7 @@ namespace ElreRia.Vch
             Context["BalanceProcess"] = ((Context["GridReadOnly"]).ToString() == "1" ? true : false);
 
             // 168 matches NewBill and the fixed type in LoadChangeBillDetail.
-            OperatorBillAuthority authority = new OperatorBillAuthority(UserInfo.UserID,Convert.ToString(168));
+            OperatorBillAuthority authority = new OperatorBillAuthority(UserInfo.UserID,Convert.ToString(BillType.WX_REPLACE_VCHTYPE));
             Context["wxtotalVisible"] = authority.CanShow("wxtotal");
             Context["commentVisible"] = authority.CanShow("comment");
         }
@@ -47,7 +47,7 @@ namespace ElreRia.Vch
 
         public override IHashObject NewBill()//新建时弹出的一些业务参数
         {
-            return BillUtils.NewGoodsBill(dbHelper, 168);
+            return BillUtils.NewGoodsBill(dbHelper, BillType.WX_REPLACE_VCHTYPE);
         }
 
         public override IHashObject LoadBill(int billnumberId)

@@ -25,7 +25,7 @@ namespace ElreRia.Vch
             Context["BalanceProcess"] = ((Context["GridReadOnly"]).ToString() == "1" ? true : false);
 
             // 167 must match NewBill so that visibility and new bills refer to the same type.
-            OperatorBillAuthority authority = new OperatorBillAuthority(UserInfo.UserID,Convert.ToString(167));
+            OperatorBillAuthority authority = new OperatorBillAuthority(UserInfo.UserID,Convert.ToString(BillType.WX_GETBACK_VCHTYPE));
             Context["wxtotalVisible"] = authority.CanShow("wxtotal");
             Context["commentVisible"] = authority.CanShow("comment");
         }
@@ -45,7 +45,7 @@ namespace ElreRia.Vch
 
         public override IHashObject NewBill()//新建时弹出的一些业务参数
         {
-            return BillUtils.NewGoodsBill(dbHelper, 167);
+            return BillUtils.NewGoodsBill(dbHelper, BillType.WX_GETBACK_VCHTYPE);
         }
 
         public override IHashObject LoadBill(int billnumberId)
