@@ -46,7 +46,7 @@ namespace ElreRia.Base
         /// <summary>
         /// 保存客户信息
         /// </summary>
-        [WebMethodAttribute]
+        [WebMethod]
         public int Save(IHashObject data)
         {
             // This runs before the try block. A failure here, or a null stypeid value, reaches the
@@ -76,7 +76,7 @@ namespace ElreRia.Base
         /// <summary>
         /// 导入信用额度
         /// </summary>
-        [WebMethodAttribute]
+        [WebMethod]
         public IHashObjectList ImportData(HashObject data)
         {
             BtypeLineBase lineBase = new BtypeLineBase();
@@ -101,7 +101,7 @@ namespace ElreRia.Base
         /// <summary>
         /// 导出信用额度
         /// </summary>
-        [WebMethodAttribute]
+        [WebMethod]
         public string ExportNpoi(string filepath, HashObjectList queryParam)
         {
             BtypeLineBase lineBase = new BtypeLineBase();

@@ -27,7 +27,7 @@ namespace ElreRia.Base
             Context["list"] = new BtypeCreditCopyPagerSource(queryParam);
         }
 
-        [WebMethodAttribute]
+        [WebMethod]
         public bool CopyCredit(IHashObject queryParams)
         {
             using (DbHelper dbHelper = AppUtils.CreateDbHelper())
