@@ -86,16 +86,14 @@ namespace ElreRia.Base
             // The import reads the uploaded file named by data["pathfilename"] against the named
             // template. It maps the sheet onto the column keys in order and hands the rows to the
             // import procedure.
-            IHashObjectList result = lineBase.Import(data["pathfilename"].ToString(), templateName, columns, procedureName, "");
-            return result;
+            return lineBase.Import(data["pathfilename"].ToString(), templateName, columns, procedureName, "");
         }
 
         public string[] GetImportColumns()
         {
             // The order here is the order of the template's columns: branch code and name,
             // customer code and name, then the limit.
-            string[] columns = new string[] { "sUserCode", "sFullName", "bUserCode", "bFullName", "credit" };
-            return columns;
+            return new string[] { "sUserCode", "sFullName", "bUserCode", "bFullName", "credit" };
         }
 
         /// <summary>
@@ -105,8 +103,7 @@ namespace ElreRia.Base
         public string ExportNpoi(string filepath, HashObjectList queryParam)
         {
             BtypeLineBase lineBase = new BtypeLineBase();
-            string result = lineBase.ExportNpoi(filepath, queryParam);
-            return result;
+            return lineBase.ExportNpoi(filepath, queryParam);
         }
 
         [Serializable]
@@ -152,8 +149,7 @@ namespace ElreRia.Base
                     return new DataTable();//第一次加载列表不出数据
                 else
                 {
-                    DataTable dt = dbHelper.ExecuteOutputParameterProcedure("Web_GetBtypeCredit", ref data, queryParams);
-                    return dt;
+                    return dbHelper.ExecuteOutputParameterProcedure("Web_GetBtypeCredit", ref data, queryParams);
                 }
             }
             public override void AddSummaryItems(SummaryItemCollection items)

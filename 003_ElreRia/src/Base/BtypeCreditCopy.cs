@@ -66,8 +66,7 @@ namespace ElreRia.Base
                 dbHelper.AddParameter("@usercode", !queryParams.ContainsKey("usercode") ? "" : queryParams["usercode"]);
                 dbHelper.AddParameter("@fullname", !queryParams.ContainsKey("fullname") ? "" : queryParams["fullname"]);
                 dbHelper.AddParameter("@stypeid", !queryParams.ContainsKey("stypeid") ? "" : queryParams["stypeid"]);
-                DataTable dt = dbHelper.ExecuteSQL(strSql);   
-                return dt;
+                return dbHelper.ExecuteSQL(strSql);
             }
 
             /// <summary>

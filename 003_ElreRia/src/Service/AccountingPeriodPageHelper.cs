@@ -26,8 +26,7 @@ namespace ElreRia.Service
 
         protected override DataTable DoQuery(DbHelper dbHelper)
         {
-            DataTable dr = dbHelper.ExecuteProcedure("WEB_QueryAccountingPeriod", queryParams);
-            return dr;
+            return dbHelper.ExecuteProcedure("WEB_QueryAccountingPeriod", queryParams);
         }
     }
 

@@ -74,11 +74,11 @@ namespace ElreRia.Service
                     // value "1234.5". A label with no space is used as it stands.
                     if (dr["label"].ToString().Contains(" "))
                     {
-                        t_label = dr["label"].ToString().Split(' ')[0].ToString();
+                        t_label = dr["label"].ToString().Split(' ')[0];
                         // Only the second space-separated part is taken as the amount.
                         // Convert.ToDecimal throws if that part is not numeric, and it also throws
                         // if the label has two spaces in a row, because the part is then empty.
-                        t_value = dr["label"].ToString().Split(' ')[1].ToString();
+                        t_value = dr["label"].ToString().Split(' ')[1];
                     }
                     else
                     {
@@ -124,8 +124,8 @@ namespace ElreRia.Service
                 {
                     if (dr["label"].ToString().Contains(" "))
                     {
-                        t_label = dr["label"].ToString().Split(' ')[0].ToString();
-                        t_value = dr["label"].ToString().Split(' ')[1].ToString();
+                        t_label = dr["label"].ToString().Split(' ')[0];
+                        t_value = dr["label"].ToString().Split(' ')[1];
                     }
                     else
                     {

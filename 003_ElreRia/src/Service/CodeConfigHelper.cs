@@ -135,7 +135,6 @@ namespace ElreRia.Service
                 sysSettingsList[key] = userconfigs[i]["value"] is DBNull ? string.Empty : userconfigs[i]["value"].ToString();
                 fieldTableMap[key] = false;
             }
-            int count = sysSettingsList.Count;
         }
 
         public object GetSettings(string config, object defaultValue)
