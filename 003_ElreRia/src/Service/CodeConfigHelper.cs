@@ -60,20 +60,20 @@ namespace ElreRia.Service
         public void SaveConfigData(IHashObject data)
         {
             int ifbillcode = 0;//是否启用
-            int nowbillcode = 0;//不保存单据号
+            int nobillcode = 0;//不保存单据号
             int flowlen = 0;//单据号位数
             int passoneday = 0;//邻近凭证日期间隔
             string billcodeIndex = "";
             // These four values are converted with Convert.ToInt32, so a missing key becomes 0,
             // while a non-numeric value throws.
             ifbillcode = Convert.ToInt32(data["IfBillCode"]);
-            nowbillcode = Convert.ToInt32(data["nobillcode"]);
+            nobillcode = Convert.ToInt32(data["nobillcode"]);
             flowlen = Convert.ToInt32(data["flowlen"]);
             passoneday = Convert.ToInt32(data["passoneday"]);
             // The billcodeindex key must be present, because ToString is called on its value.
             billcodeIndex = data["billcodeindex"].ToString();
             dbHelper.AddParameter("@IfBillCode", ifbillcode);
-            dbHelper.AddParameter("@NoBillCode", nowbillcode);
+            dbHelper.AddParameter("@NoBillCode", nobillcode);
             dbHelper.AddParameter("@FlowLen", flowlen);
             dbHelper.AddParameter("@Billcodeindex", billcodeIndex);
             dbHelper.AddParameter("@PassOneDay", passoneday);

@@ -52,10 +52,10 @@ namespace ElreRia.Vch
         {
             string sql = "select * from wx_ErrDescription WHERE ErrCode=@filterstr OR ErrPyCode=@filterstr";
             dbHelper.AddParameter("@filterstr", filterStr["filterstr"]);
-            IHashObjectList etypeList = dbHelper.Select(sql);
-            if (etypeList.Count == 1)
+            IHashObjectList errDesList = dbHelper.Select(sql);
+            if (errDesList.Count == 1)
             {
-                return etypeList[0];
+                return errDesList[0];
             }
             else 
             {
@@ -192,10 +192,10 @@ namespace ElreRia.Vch
         {
             string sql = "select billcode from billindex where billnumberid=@billnumberid";
             dbHelper.AddParameter("@billnumberid", billnumberId);
-            IHashObjectList etypeList = dbHelper.Select(sql);
-            if (etypeList.Count == 1)
+            IHashObjectList billList = dbHelper.Select(sql);
+            if (billList.Count == 1)
             {
-                return Convert.ToString(etypeList[0]["billcode"]);
+                return Convert.ToString(billList[0]["billcode"]);
             }
             return null;
         }
