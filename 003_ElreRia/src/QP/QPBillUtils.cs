@@ -18,17 +18,17 @@ namespace ElreRia.QP
         /// <param name="billType"></param>
         public static IHashObject Qp_ReceptionRegBill(DbHelper dbHelper, int billType)
         {
-            IHashObject tempProperty = ElreRia.Vch.BillUtils.NewGoodsBill(dbHelper, billType);
+            IHashObject bill = ElreRia.Vch.BillUtils.NewGoodsBill(dbHelper, billType);
 
-            tempProperty["bespokedate"] = DateTime.Now.ToShortDateString();
-            tempProperty["receptiondate"] = DateTime.Now;
+            bill["bespokedate"] = DateTime.Now.ToShortDateString();
+            bill["receptiondate"] = DateTime.Now;
             // Completion defaults to midnight of today, while reception gets the current time.
-            tempProperty["completedate"] = DateTime.Now.ToShortDateString() + " 00:00:00";
-            tempProperty["arapTotal"] = 0;
-            tempProperty["repairtype"] = 0;
-            tempProperty["imgpoint"] = null;
-            tempProperty["selectedall"] = false;
-            return tempProperty;
+            bill["completedate"] = DateTime.Now.ToShortDateString() + " 00:00:00";
+            bill["arapTotal"] = 0;
+            bill["repairtype"] = 0;
+            bill["imgpoint"] = null;
+            bill["selectedall"] = false;
+            return bill;
         }
 
         /// <summary>
@@ -39,61 +39,59 @@ namespace ElreRia.QP
         /// <returns></returns>
         public static IHashObject Qp_SuccorBill(DbHelper dbHelper, int billType)
         {
-            IHashObject tempProperty = ElreRia.Vch.BillUtils.NewGoodsBill(dbHelper, billType);
-            tempProperty["billdate"] = AppUtils.GetCruDate();
-            tempProperty["makebill"] = UserInfo.UserName;
-            tempProperty["checke"] = UserInfo.UserName;
+            IHashObject bill = ElreRia.Vch.BillUtils.NewGoodsBill(dbHelper, billType);
+            bill["billdate"] = AppUtils.GetCruDate();
+            bill["makebill"] = UserInfo.UserName;
+            bill["checke"] = UserInfo.UserName;
 
 
             #region hideproperty
 
-            tempProperty["billtype"] = billType;
+            bill["billtype"] = billType;
             // -1 marks a bill that has not been saved yet. GetImgList uses the same value to look
             // up pictures by guid.
-            tempProperty["billnumberid"] = -1;
-            tempProperty["startdate"] = DateTime.Today;
-            tempProperty["reachdate"] = DateTime.Today;
-            tempProperty["returndate"] = DateTime.Today;
+            bill["billnumberid"] = -1;
+            bill["startdate"] = DateTime.Today;
+            bill["reachdate"] = DateTime.Today;
+            bill["returndate"] = DateTime.Today;
 
 
             // A new rescue bill defaults its payment account to this account id with the cash
             // label.
-            tempProperty["atypeid"] = "0000100003";
-            tempProperty["afullname"] = "现    金";
-            tempProperty["bfullname"] = null;
+            bill["atypeid"] = "0000100003";
+            bill["afullname"] = "现    金";
+            bill["bfullname"] = null;
 
             #endregion
 
-            return tempProperty;
+            return bill;
         }
 
 
 
         public static IHashObjectList QP_GetInPriceTypeList()
         {
-            IHashObjectList tempProperty = null;
+            IHashObjectList list = null;
             string sql = "SELECT id AS standarsid,fullname,manhourrate FROM QP_ChargingStandards ORDER BY IfDefault DESC";
-            using (DbHelper tempVar = AppUtils.CreateDbHelper())
+            using (DbHelper dbHelper = AppUtils.CreateDbHelper())
             {
-                tempProperty = tempVar.Select(sql);
+                list = dbHelper.Select(sql);
             }
-            return tempProperty;
+            return list;
         }
 
 
         public static IHashObjectList QP_GetSuccorTypeList()
         {
             string sql = "SELECT SuccorId ,FullName FROM QP_SuccorType ORDER BY SuccorId";
-            using (DbHelper tempVar = AppUtils.CreateDbHelper())
+            using (DbHelper dbHelper = AppUtils.CreateDbHelper())
             {
-                return tempVar.Select(sql);
+                return dbHelper.Select(sql);
             }
         }
 
         public static string QP_GetBUSTypeList()
         {
-            IHashObject tempProperty = new HashObject();
-
             string rows = "";
 
             // A leading empty row gives the dropdown a blank choice. With "union all" the ORDER BY
@@ -102,9 +100,9 @@ namespace ElreRia.QP
             string sql
                 = "select '' as id ,'' as fullname union all SELECT fullname as id ,fullname FROM QP_OperationSort ORDER BY fullname";
 
-            using (DbHelper tempVar = AppUtils.CreateDbHelper())
+            using (DbHelper dbHelper = AppUtils.CreateDbHelper())
             {
-                DataTable dt = tempVar.ExecuteSQL(sql);
+                DataTable dt = dbHelper.ExecuteSQL(sql);
                 rows = DataTableToListString(dt);
             }
 
@@ -113,16 +111,15 @@ namespace ElreRia.QP
 
         public static string QP_GetRepairTypeList()
         {
-            IHashObject tempProperty = new HashObject();
             string rows = "";
 
             // Plain "union" also removes duplicate names, unlike the business-type list.
             string sql
                 = "select '' as id ,'' as fullname union  SELECT fullname as id , fullname as fullname FROM QP_RepairMode ORDER BY fullname";
 
-            using (DbHelper tempVar = AppUtils.CreateDbHelper())
+            using (DbHelper dbHelper = AppUtils.CreateDbHelper())
             {
-                DataTable dt = tempVar.ExecuteSQL(sql);
+                DataTable dt = dbHelper.ExecuteSQL(sql);
                 rows = DataTableToListString(dt);
             }
 
@@ -137,15 +134,15 @@ namespace ElreRia.QP
         private static string DataTableToListString(DataTable dt)
         {
             string rows = "";
-            foreach (DataRow var in dt.Rows)
+            foreach (DataRow row in dt.Rows)
             {
                 if (rows != "")
                 {
-                    rows = rows + "," + var["id"].ToString() + "=" + var["fullname"].ToString();
+                    rows = rows + "," + row["id"].ToString() + "=" + row["fullname"].ToString();
                 }
                 else
                 {
-                    rows = var["id"].ToString() + "=" + var["fullname"].ToString();
+                    rows = row["id"].ToString() + "=" + row["fullname"].ToString();
                 }
             }
             return rows;
@@ -391,10 +388,9 @@ namespace ElreRia.QP
         public static object QP_GetAutoType()
         {
             string sql = @"select typeid ,fullname from QP_RepairAutoType where typeid<>'00000' and sonnum=0 order by typeid";
-            using (DbHelper tempVar = AppUtils.CreateDbHelper())
+            using (DbHelper dbHelper = AppUtils.CreateDbHelper())
             {
-                DataTable dt = tempVar.ExecuteSQL(sql);
-                return dt;
+                return dbHelper.ExecuteSQL(sql);
             }
 
         }
@@ -1072,15 +1068,15 @@ namespace ElreRia.QP
         /// <returns></returns>
         public static DataTable GetImgList(IHashObject _params)
         {
-            using (DbHelper tempVar = AppUtils.CreateDbHelper())
+            using (DbHelper dbHelper = AppUtils.CreateDbHelper())
             {
-                tempVar.AddParameter("@billguid", _params["billguid"]);
-                tempVar.AddParameter("@billnumberid", _params["billnumberid"]);
+                dbHelper.AddParameter("@billguid", _params["billguid"]);
+                dbHelper.AddParameter("@billnumberid", _params["billnumberid"]);
                 string sql = "SELECT 'Base/GoodsImage.gspx?style=insurancebill&orderid='+CAST(ID AS VARCHAR(MAX))+'' as url,comment,filename,id FROM BillAttachFiles WHERE billindextype=0 ";
                 // An unsaved bill (billnumberid -1) has no number yet, so its pictures are matched
                 // by billguid instead. Saved bills match on billnumberid alone.
                 sql += _params.GetValue<string>("billnumberid") == "-1" ? " AND  billGuid=@billguid AND billnumberid=-1" : " AND  billnumberid=@billnumberid";
-                DataTable dt = tempVar.ExecuteSQL(sql);
+                DataTable dt = dbHelper.ExecuteSQL(sql);
                 if (dt.Rows.Count == 0)
                 {
                     // With no attachments, a placeholder row is added so the client always has
