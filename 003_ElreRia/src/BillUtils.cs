@@ -404,7 +404,7 @@ namespace ElreRia
                             {
                                 // A DBNull cost is stored as zero, and an empty result leaves
                                 // costprice unchanged.
-                                detail.costprice = default(decimal);
+                                detail.costprice = 0;
                             }
                             else
                                 detail.costprice = AppUtils.Round(Convert.ToDecimal(prices[0]["costprice"]), DigitConfig.GetRountDigit(DigitType.Price));

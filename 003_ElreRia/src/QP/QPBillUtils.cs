@@ -964,7 +964,7 @@ namespace ElreRia.QP
         {
             // The text is wrapped in % so it matches anywhere in FullName or PYCode. A null
             // fullname throws here.
-            dbHelper.AddParameter("@fullname", "%" + ((object)gridQueryInfo["fullname"]).ToString() + "%");
+            dbHelper.AddParameter("@fullname", "%" + gridQueryInfo["fullname"].ToString() + "%");
             return dbHelper.Select("select * from Qp_SuccorChargeItems where FullName like @fullname or PYCode like @fullname");
         }
 
