@@ -24,7 +24,7 @@ namespace ElreRia.Vch
             Context["DefaultRowCount"] = Convert.ToInt32(Context["DefaultRowCount"]) - 3;
             // Balance processing is switched on only when the grid read-only flag is exactly "1".
             // A null GridReadOnly throws here.
-            Context["BalanceProcess"] = ((Context["GridReadOnly"]).ToString() == "1" ? true : false);
+            Context["BalanceProcess"] = Context["GridReadOnly"].ToString() == "1";
 
             // 168 matches NewBill and the fixed type in LoadChangeBillDetail.
             OperatorBillAuthority authority = new OperatorBillAuthority(UserInfo.UserID,Convert.ToString(BillType.WX_REPLACE_VCHTYPE));

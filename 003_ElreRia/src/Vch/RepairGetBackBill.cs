@@ -22,7 +22,7 @@ namespace ElreRia.Vch
             // Three rows are removed, as on the replacement page.
             Context["DefaultRowCount"] = Convert.ToInt32(Context["DefaultRowCount"]) - 3;
             // The flag is true only for "1"; a null GridReadOnly throws.
-            Context["BalanceProcess"] = ((Context["GridReadOnly"]).ToString() == "1" ? true : false);
+            Context["BalanceProcess"] = Context["GridReadOnly"].ToString() == "1";
 
             // 167 must match NewBill so that visibility and new bills refer to the same type.
             OperatorBillAuthority authority = new OperatorBillAuthority(UserInfo.UserID,Convert.ToString(BillType.WX_GETBACK_VCHTYPE));
