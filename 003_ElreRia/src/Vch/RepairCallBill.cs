@@ -18,8 +18,7 @@ namespace ElreRia.Vch
 		    base.Initialize();
             bool canSave = Limit.CheckLimit(OperatorLimit.LIMIT_WX_CALL_BILL_VCHPASS);
             AddClientContext("VaildataSave", canSave, true);
-            // One row fewer than the base default, presumably to leave room for this page's extra
-            // header fields.
+            // One row fewer than the base default.
             Context["DefaultRowCount"] = Convert.ToInt32(Context["DefaultRowCount"]) - 1;
             Context["RepairMode"] = RepairBillUtils.GetRepairMode();
             Context["BaoXiu"] = RepairBillUtils.GetBaoXiu();
