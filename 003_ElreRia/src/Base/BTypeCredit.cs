@@ -46,7 +46,7 @@ namespace ElreRia.Base
         /// <summary>
         /// 保存客户信息
         /// </summary>
-        [WebMethodAttribute]
+        [WebMethod]
         public int Save(IHashObject data)
         {
             // This runs before the try block. A failure here, or a null stypeid value, reaches the
@@ -76,7 +76,7 @@ namespace ElreRia.Base
         /// <summary>
         /// 导入信用额度
         /// </summary>
-        [WebMethodAttribute]
+        [WebMethod]
         public IHashObjectList ImportData(HashObject data)
         {
             BtypeLineBase lineBase = new BtypeLineBase();
@@ -86,27 +86,24 @@ namespace ElreRia.Base
             // The import reads the uploaded file named by data["pathfilename"] against the named
             // template. It maps the sheet onto the column keys in order and hands the rows to the
             // import procedure.
-            IHashObjectList result = lineBase.Import(data["pathfilename"].ToString(), templateName, columns, procedureName, "");
-            return result;
+            return lineBase.Import(data["pathfilename"].ToString(), templateName, columns, procedureName, "");
         }
 
         public string[] GetImportColumns()
         {
             // The order here is the order of the template's columns: branch code and name,
             // customer code and name, then the limit.
-            string[] columns = new string[] { "sUserCode", "sFullName", "bUserCode", "bFullName", "credit" };
-            return columns;
+            return new string[] { "sUserCode", "sFullName", "bUserCode", "bFullName", "credit" };
         }
 
         /// <summary>
         /// 导出信用额度
         /// </summary>
-        [WebMethodAttribute]
+        [WebMethod]
         public string ExportNpoi(string filepath, HashObjectList queryParam)
         {
             BtypeLineBase lineBase = new BtypeLineBase();
-            string result = lineBase.ExportNpoi(filepath, queryParam);
-            return result;
+            return lineBase.ExportNpoi(filepath, queryParam);
         }
 
         [Serializable]
@@ -152,8 +149,7 @@ namespace ElreRia.Base
                     return new DataTable();//第一次加载列表不出数据
                 else
                 {
-                    DataTable dt = dbHelper.ExecuteOutputParameterProcedure("Web_GetBtypeCredit", ref data, queryParams);
-                    return dt;
+                    return dbHelper.ExecuteOutputParameterProcedure("Web_GetBtypeCredit", ref data, queryParams);
                 }
             }
             public override void AddSummaryItems(SummaryItemCollection items)

@@ -22,10 +22,10 @@ namespace ElreRia.Vch
             // Three rows are removed, as on the replacement page.
             Context["DefaultRowCount"] = Convert.ToInt32(Context["DefaultRowCount"]) - 3;
             // The flag is true only for "1"; a null GridReadOnly throws.
-            Context["BalanceProcess"] = ((Context["GridReadOnly"]).ToString() == "1" ? true : false);
+            Context["BalanceProcess"] = Context["GridReadOnly"].ToString() == "1";
 
             // 167 must match NewBill so that visibility and new bills refer to the same type.
-            OperatorBillAuthority authority = new OperatorBillAuthority(UserInfo.UserID,Convert.ToString(167));
+            OperatorBillAuthority authority = new OperatorBillAuthority(UserInfo.UserID,Convert.ToString(BillType.WX_GETBACK_VCHTYPE));
             Context["wxtotalVisible"] = authority.CanShow("wxtotal");
             Context["commentVisible"] = authority.CanShow("comment");
         }
@@ -45,7 +45,7 @@ namespace ElreRia.Vch
 
         public override IHashObject NewBill()//新建时弹出的一些业务参数
         {
-            return BillUtils.NewGoodsBill(dbHelper, 167);
+            return BillUtils.NewGoodsBill(dbHelper, BillType.WX_GETBACK_VCHTYPE);
         }
 
         public override IHashObject LoadBill(int billnumberId)
